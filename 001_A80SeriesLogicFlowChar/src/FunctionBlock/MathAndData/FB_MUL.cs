@@ -1,0 +1,116 @@
+using A80Series_LogicFlowChar.Common;
+using A80Series_LogicFlowChar.Model;
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using A80Series_LogicFlowChar.Simulator;
+
+namespace A80Series_LogicFlowChar.FunctionBlock.MathAndData
+{
+    /// <summary>
+    /// Multiplies two word or float operands and stores the product as a 16-bit word.
+    /// </summary>
+    [Serializable]
+    public class FB_MUL : In3_Out0_Block
+    {
+        public FB_MUL()
+        {
+            // All operands come from the setup dialog, so no pin accepts a link.
+            P_in[0].CanLink = false;
+            P_in[1].CanLink = false;
+            P_in[2].CanLink = false;
+            Symbol = "MUL";
+            FunCode = 0x8182;
+            P_in[0].ShowTooltip = "Multiplicand";
+            P_in[1].ShowTooltip = "multiplier";
+            P_in[2].ShowTooltip = "product";
+        }
+
+        public override void DrawString(PaintEventArgs args, bool _onSimulator)
+        {
+            using (Font font1 = new Font("Times New Roman", 9, FontStyle.Bold, GraphicsUnit.Pixel))
+            {
+                SolidBrush sb = new SolidBrush(Color.Black);
+                Point p = new Point(X + 1, Y + 12);
+                args.Graphics.DrawString(Symbol, font1, sb, p);
+            }
+            Common_Function.DrawBlockUpperString(args, X - 2, Y - 15, "B" + BlockIndex.ToString("D3"));
+            using (Font font1 = new Font("Times New Roman", 11, FontStyle.Regular, GraphicsUnit.Pixel))
+            {
+                SolidBrush sb = new SolidBrush(Color.DarkCyan);
+                Point p = new Point(X - 25, Y + Height + 2 + 15);
+                string[] str_1 = Common_Function.Opcode_Word_Float[((OpCode[0] & 0xFF00) == 0xB100 ? OpCode[0] : OpCode[0] & 0xFF00)].Split(new char[] { ' ' });
+                string[] str_2 = Common_Function.Opcode_Word_Float[((OpCode[1] & 0xFF00) == 0xB100 ? OpCode[1] : OpCode[1] & 0xFF00)].Split(new char[] { ' ' });
+                string[] str_3 = Common_Function.OpcodeWord23[((OpCode[2] & 0xFF00) == 0xB100 ? OpCode[2] : OpCode[2] & 0xFF00)].Split(new char[] { ' ' });
+                string text1 = OpCode[0] == 0 ? string.Empty : str_1[0] + (((OpCode[0] & 0xFF00) == 0xB100) ? "" : (OpCode[0] & 0xFF).ToString());
+                string text2 = OpCode[1] == 0 ? string.Empty : str_2[0] + (((OpCode[1] & 0xFF00) == 0xB100) ? "" : (OpCode[1] & 0xFF).ToString());
+                string text3 = OpCode[2] == 0 ? string.Empty : str_3[0] + (((OpCode[2] & 0xFF00) == 0xB100) ? "" : (OpCode[2] & 0xFF).ToString());
+                args.Graphics.DrawString(text1 + " x " + text2 + " = " + text3, font1, sb, p);
+            }
+            if (_onSimulator)
+            {
+                args.Graphics.FillRectangle(new SolidBrush(Color.Cornsilk), new Rectangle(X, Y + Height + 2, Width + 10, 15));
+                using (Font font2 = new Font("Times New Roman", 12, FontStyle.Regular, GraphicsUnit.Pixel))
+                {
+                    StringFormat sf2 = new StringFormat() { Alignment = StringAlignment.Far };
+                    SolidBrush sb = new SolidBrush(Color.Black);
+                    Point p = new Point(X + Width + 10, Y + Height + 2);
+                    // Shows the destination word as read back from the pins, not a value kept by
+                    // the block.
+                    args.Graphics.DrawString(PinInOut.Get_WordPin(OpCode[2] >> 8, OpCode[2] & 0xFF).ToString(), font2, sb, p, sf2);
+                }
+            }
+        }
+
+        public override void Method()
+        {
+            int bitres = 0;
+            float reala = 0;
+            float realb = 0;
+            // A destination code of 0x8000 skips the multiply; the gate bit is cleared and
+            // Output_Status becomes false.
+            if (OpCode[2] != 0x8000)
+            {
+                reala = PinInOut.Get_WordPin(OpCode[0] >> 8, OpCode[0] & 0xFF);
+                realb = PinInOut.Get_WordPin(OpCode[1] >> 8, OpCode[1] & 0xFF);
+                // Operands are held as float and the product is cast to ushort, so 6 x 7 stores 42
+                // and any fraction is dropped.
+                PinInOut.Set_WordPin(OpCode[2] >> 8, OpCode[2] & 0xFF, (ushort)(reala * realb));
+                bitres = 1;
+            }
+            // Every path advances Logic_Gate_Index once, so the next block writes the following
+            // gate bit.
+            PinInOut.Set_BitPin(0xA2, PinInOut.Logic_Gate_Index++, bitres);
+            Output_Status = (bitres == 1);
+        }
+
+        public override int OpenSetupDialog()
+        {
+            OpcodeViewModel ovm = new OpcodeViewModel();
+            ovm.OpcodeGroup1 = Common_Function.Opcode_Word_Float;
+            ovm.OpcodeGroup2 = Common_Function.Opcode_Word_Float;
+            ovm.OpcodeGroup3 = Common_Function.OpcodeWord23;
+            ovm.OpcodeSelect1 = true;
+            ovm.OpcodeSelect2 = true;
+            ovm.OpcodeSelect3 = true;
+            ovm.OpcodeTitle1 = "Input";
+            ovm.OpcodeTitle2 = "Input";
+            ovm.OpcodeTitle3 = "Output";
+            ovm.Opcode1 = OpCode[0];
+            ovm.Opcode2 = OpCode[1];
+            ovm.Opcode3 = OpCode[2];
+            ovm = Common_Function.GetBlockOpcode(ovm, "MUL", 0xFFFF);
+            OpCode[0] = ovm.Opcode1; OpCode[1] = ovm.Opcode2; OpCode[2] = ovm.Opcode3;
+            return 0;
+        }
+
+        public override void SetupOutputCode(int checkindex)
+        {
+            OutputCode = 0xA200 + BlockIndex;
+            // Takes the first free slot and marks it used; with none free IndexOf gives -1 and the
+            // indexing throws.
+            FuncIndex = Array.IndexOf(Common_Function.LogicBlockUseArray, false);
+            Common_Function.LogicBlockUseArray[FuncIndex] = true;
+        }
+    }
+}
