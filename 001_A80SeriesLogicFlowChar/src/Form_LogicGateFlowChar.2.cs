@@ -270,12 +270,16 @@ namespace A80Series_LogicFlowChar
                     {
                         EndPt = selectPin.Center;
                         // A second click on the same pin ends the pending connection without
-                        // adding a line.
+                        // adding a line, and the pin drops the index the first click gave it.
                         if (EndPt == StartPt)
                         {
+                            selectPin.LineIndex.Remove(Lines.Count());
                             _StartConnFlag = false;
                             return;
                         }
+                        // A second pin of the same kind as the first (input to input, output to
+                        // output) is ignored and the connection stays pending.
+                        if (FBlock.Any(s => s.P_out != null && s.P_out.Center == StartPt) == _getOutPin) return;
                         // When _getOutPin is set, the points are swapped so StartPt is always the
                         // output pin and EndPt the input pin.
                         if (_getOutPin)

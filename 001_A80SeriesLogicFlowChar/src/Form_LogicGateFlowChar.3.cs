@@ -180,6 +180,7 @@ namespace A80Series_LogicFlowChar
                         TSButton_OpenFile.Enabled = true;
                         TSButton_SaveFile.Enabled = true;
                         Application.DoEvents();
+                        Picturebox_Block.Invalidate();
                     }
                     if (_ConnectBlockFlag && _StartConnFlag)//cancel line
                     {
@@ -213,14 +214,14 @@ namespace A80Series_LogicFlowChar
                 // An output code of the form 0xa2xx carries the block index in its low byte, so it
                 // is rebuilt after the shift. For example, block index 3 gives 0xa203.
                 FBlock.Where(s => (s.OutputCode & 0xff00) == 0xa200).ToList().ForEach(m => m.OutputCode = 0xa200 + m.BlockIndex);
-                // For 0xa800 and 0xa900 blocks, consumers reference the output through InputCode,
-                // and the matching slot is set to ushort.MaxValue. For all other blocks, the
-                // OpCode slots that hold the deleted output are set to 0.
+                // For 0xa800 and 0xa900 blocks, the consumers found through the lines get
+                // ushort.MaxValue in InputCode and 0 in OpCode for that pin. For all other blocks,
+                // the OpCode slots that hold the deleted output are set to 0.
                 if (selectblock.OutputCode == 0xa800 || selectblock.OutputCode == 0xa900)
                 {
                     Lines.Where(t => selectblock.P_out != null && t.Start == selectblock.P_out.Center).ToList().ForEach(s =>
                     {
-                        FBlock.Where(x => x.P_in.Count > 0).ToList().Where(k => k.GetInputSource(s) !=null).ToList().ForEach(z => z.InputCode[z.P_in.FindIndex(d => d == z.GetInputSource(s))] = ushort.MaxValue);
+                        FBlock.Where(x => x.P_in.Count > 0).ToList().Where(k => k.GetInputSource(s) !=null).ToList().ForEach(z => { int p = z.P_in.FindIndex(d => d == z.GetInputSource(s)); z.InputCode[p] = ushort.MaxValue; z.OpCode[p] = 0; });
                     });
                 }
                 else

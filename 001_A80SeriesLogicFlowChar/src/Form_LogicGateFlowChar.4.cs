@@ -39,12 +39,13 @@ namespace A80Series_LogicFlowChar
             this.FBlock.Clear();
             ClearElementFlag();
             #region 依編碼轉換
-            // The code is read in groups of four, an opcode followed by three operands. Slots
-            // holding 0 or 0x8000 are skipped, and 0x80FF ends the list. If the length is not a
-            // multiple of four, the last group can read past the end of the array.
+            // The code is read in groups of four, an opcode followed by three operands. A 0x8000
+            // slot becomes a NOP block, a 0 slot is skipped but keeps its number, since both own
+            // a gate bit, and 0x80FF ends the list. If the length is not a multiple of four, the
+            // last group can read past the end of the array.
             for (int i = 0; i < LogicCode.Length - 1; i += 4)
             {
-                if (LogicCode[i] == 0x8000 || LogicCode[i] == 0) continue;
+                if (LogicCode[i] == 0) { b_index++; continue; }
                 if (LogicCode[i] == 0x80FF) break;
 
                 // The index counts only real blocks, so blocks built later for registers continue
@@ -159,6 +160,9 @@ namespace A80Series_LogicFlowChar
             // code returns null, and the caller then dereferences it.
             switch (funCode >= 0x9000 ? funCode & 0xFF00 : funCode)
             {
+                case 0x8000:
+                    Block = new FB_NOP() { X = pt.X, Y = pt.Y, BlockIndex = index };
+                    break;
                 case 0x8080:
                     Block = new FB_NOT() { X = pt.X, Y = pt.Y, BlockIndex = index };
                     break;
@@ -454,11 +458,11 @@ namespace A80Series_LogicFlowChar
             // every AI text box must be named that way and the number must be a valid index into
             // the AI arrays.
             int index = int.Parse(tb.Name.Split(new char[] { '_' }).Last());
-            // float.Parse throws on empty text or on text such as "-" or "." alone, which the key
-            // filter still lets through.
-            float temp = float.Parse(tb.Text);
+            // Text that is no number, such as "", "-" or "." alone, which the key filter lets
+            // through, reads as 0.
+            float.TryParse(tb.Text, out float temp);
             float DigitValue_Min = 0, DigitValue_Max = 20000, Degree_Min = 4, Degree_Max = 20;
-            if (Elements.Module_Name == 0x8012 || Elements.Module_Name == 0x8822)
+            if (Elements.Module_Name == 0x8012 || Elements.Module_Name == 0x8812)
             {
                 switch (Elements.AI_Type[index])
                 {
@@ -479,7 +483,7 @@ namespace A80Series_LogicFlowChar
                         break;
                 }
             }
-            else if (Elements.Module_Name == 0x8819 || Elements.Module_Name == 0x8829)
+            else if (Elements.Module_Name == 0x8019 || Elements.Module_Name == 0x8819)
             {
                 switch (Elements.AI_Type[index])
                 {

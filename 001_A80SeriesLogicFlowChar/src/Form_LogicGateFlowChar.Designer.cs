@@ -317,6 +317,7 @@ namespace A80Series_LogicFlowChar
             // ImageList_Gate
             // 
             this.ImageList_Gate.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ImageList_Gate.ImageStream")));
+            this.ImageList_Gate.Images.AddRange(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Repeat<System.Drawing.Image>(new System.Drawing.Bitmap(16, 16), 33)));
             this.ImageList_Gate.TransparentColor = System.Drawing.Color.Transparent;
             this.ImageList_Gate.Images.SetKeyName(0, "NOP.png");
             this.ImageList_Gate.Images.SetKeyName(1, "DI.png");
@@ -893,6 +894,7 @@ namespace A80Series_LogicFlowChar
             // ImageList_DIO
             // 
             this.ImageList_DIO.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ImageList_DIO.ImageStream")));
+            this.ImageList_DIO.Images.AddRange(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Repeat<System.Drawing.Image>(new System.Drawing.Bitmap(16, 16), 2)));
             this.ImageList_DIO.TransparentColor = System.Drawing.Color.Transparent;
             this.ImageList_DIO.Images.SetKeyName(0, "LampOff.ico");
             this.ImageList_DIO.Images.SetKeyName(1, "Lamp.ico");

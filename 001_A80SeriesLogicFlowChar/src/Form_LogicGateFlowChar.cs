@@ -286,15 +286,14 @@ namespace A80Series_LogicFlowChar
                         .FirstOrDefault();
                 if (removeNode != null)
                 {
-                    // TreeNodeCollection.Remove is a no-op for a node that is not a direct child
-                    // of this collection, so a nested "Modbus Tx" node stays in the tree.
-                    TreeView_Gate.Nodes.Remove(removeNode);
+                    // The node removes itself from its parent, at whatever depth it sits.
+                    removeNode.Remove();
                 }
                 // The opcode dictionaries live on Common_Function and are shared by every form, so
                 // removing 0xC000 here also hides it from forms opened later, until a form with
                 // the bit set adds it back. Dictionary.Remove on a missing key returns false, so
                 // repeated removal is harmless.
-                Common_Function.OpcodeWord12.Remove(0xC000);
+                Common_Function.Opcode_Word_Float.Remove(0xC000);
                 Common_Function.OpcodeWord23.Remove(0xC000);
                 Common_Function.OpcodeCMP.Remove(0xC000);
                 Common_Function.OpcodeMOV.Remove(0xC000);
@@ -305,9 +304,9 @@ namespace A80Series_LogicFlowChar
                 // Each add is guarded by ContainsKey because Dictionary.Add throws on a duplicate
                 // key. Without the guard, opening a second form on firmware with the bit set would
                 // throw.
-                if(!Common_Function.OpcodeWord12.ContainsKey(0xC000))
+                if(!Common_Function.Opcode_Word_Float.ContainsKey(0xC000))
                 {
-                    Common_Function.OpcodeWord12.Add(0xC000, "Float AM (Float)");
+                    Common_Function.Opcode_Word_Float.Add(0xC000, "Float AM (Float)");
                 }
                 if (!Common_Function.OpcodeWord23.ContainsKey(0xC000))
                 {

@@ -353,6 +353,9 @@ namespace A80Series_LogicFlowChar
                 case 0xAA00:
                     return 8;
 
+                case 0xAB00:
+                    return 16;
+
                 case 0xB000:
                     return 16;
 

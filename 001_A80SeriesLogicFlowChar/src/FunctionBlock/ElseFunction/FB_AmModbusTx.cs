@@ -55,18 +55,18 @@ namespace A80Series_LogicFlowChar.FunctionBlock.ElseFunction
 
         public override void Method()
         {
-            // The trigger, start and length come from OpCode[1..3], while the dialog writes
-            // OpCode[1] and OpCode[2].
-            bool trigger = PinInOut.Get_BitPin((int)OpCode[1] >> 8, (int)OpCode[1] & 0xff);
+            // The trigger comes from the wired pin (OpCode[0]), the start word and length from
+            // OpCode[1] and OpCode[2], as the dialog writes them.
+            bool trigger = PinInOut.Get_BitPin((int)OpCode[0] >> 8, (int)OpCode[0] & 0xff);
 
-            ushort length = (ushort)PinInOut.Get_WordPin((int)OpCode[3] >> 8, (int)OpCode[3] & 0xff);
+            ushort length = (ushort)PinInOut.Get_WordPin((int)OpCode[2] >> 8, (int)OpCode[2] & 0xff);
             ushort[] values = new ushort[length];
             for (int i = 0; i < length; i++)
             {
                 // Stops at the end of the AM table; the words past it stay 0.
-                if (((int)OpCode[2] & 0xff) + i >= Elements.AM_Value.Length)
+                if (((int)OpCode[1] & 0xff) + i >= Elements.AM_Value.Length)
                     break; ;
-                values[i] = (ushort)PinInOut.Get_WordPin((int)OpCode[2] >> 8, ((int)OpCode[2] & 0xff) + i);
+                values[i] = (ushort)PinInOut.Get_WordPin((int)OpCode[1] >> 8, ((int)OpCode[1] & 0xff) + i);
             }
 
             int triggerstate;

@@ -1,0 +1,119 @@
+using A80Series_LogicFlowChar.Common;
+using A80Series_LogicFlowChar.Model;
+using A80Series_LogicFlowChar.Simulator;
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace A80Series_LogicFlowChar.FunctionBlock.MathAndData
+{
+    /// <summary>
+    /// Word addition block shaped like FB_SUB: its three operands are set only through the
+    /// setup dialog, never by drawn links.
+    /// </summary>
+    [Serializable]
+    public class FB_ADD : In3_Out0_Block
+    {
+        public FB_ADD()
+        {
+            // All three pins refuse links, so OpCode[0..2] are the only source of the operands.
+            P_in[0].CanLink = false;
+            P_in[1].CanLink = false;
+            P_in[2].CanLink = false;
+
+            Symbol = "ADD";
+            FunCode = 0x8180;
+
+            P_in[0].ShowTooltip = "augend";
+            P_in[1].ShowTooltip = "addend";
+            P_in[2].ShowTooltip = "sum";
+        }
+        public override void DrawString(PaintEventArgs args, bool _onSimulator)
+        {
+            using (Font drawFont = new Font("Times New Roman", 9, FontStyle.Bold, GraphicsUnit.Pixel))
+            using (SolidBrush drawBrush = new SolidBrush(Color.Black))
+            {
+                var drawPoint = new Point(X + 2, Y + 12);
+                args.Graphics.DrawString(Symbol, drawFont, drawBrush, drawPoint);
+            }
+            Common_Function.DrawBlockUpperString(args, X - 2, Y - 15, "B" + BlockIndex.ToString("D3"));
+            using (Font drawFont = new Font("Times New Roman", 11, FontStyle.Regular, GraphicsUnit.Pixel))
+            using (SolidBrush drawBrush = new SolidBrush(Color.DarkCyan))
+            {
+                var drawPoint = new Point(X - 25, Y + this.Height + 2 + 15);
+                string[] txt0 = Common_Function.Opcode_Word_Float[(OpCode[0] & 0xFF00) == 0xB100 ? OpCode[0] : OpCode[0] & 0xFF00].Split(' ');
+                string[] txt1 = Common_Function.Opcode_Word_Float[(OpCode[1] & 0xFF00) == 0xB100 ? OpCode[1] : OpCode[1] & 0xFF00].Split(' ');
+                string[] txt2 = Common_Function.OpcodeWord23[(OpCode[2] & 0xFF00) == 0xB100 ? OpCode[2] : OpCode[2] & 0xFF00].Split(' ');
+                string stropcode0 = (OpCode[0] == 0) ? string.Empty : txt0[0] + (((OpCode[0] & 0xFF00) == 0xB100) ? "" : ((OpCode[0] & 0xFF) >> 0).ToString());
+                string stropcode1 = (OpCode[1] == 0) ? string.Empty : txt1[0] + (((OpCode[1] & 0xFF00) == 0xB100) ? "" : ((OpCode[1] & 0xFF) >> 0).ToString());
+                string stropcode2 = (OpCode[2] == 0) ? string.Empty : txt2[0] + (((OpCode[2] & 0xFF00) == 0xB100) ? "" : ((OpCode[2] & 0xFF) >> 0).ToString());
+                args.Graphics.DrawString(stropcode0 + " + " + stropcode1 + " = " + stropcode2, drawFont, drawBrush, drawPoint);
+            }
+            if (_onSimulator)
+            {
+                args.Graphics.FillRectangle(new SolidBrush(Color.Cornsilk), new Rectangle(X, Y + this.Height + 2, Width + 10, 15));
+                using (Font drawFont = new Font("Times New Roman", 12, FontStyle.Regular, GraphicsUnit.Pixel))
+                using (StringFormat drawFormat = new StringFormat { Alignment = StringAlignment.Far })
+                using (SolidBrush drawBrush = new SolidBrush(Color.Black))
+                {
+                    var drawPoint = new Point(X + Width + 10, Y + this.Height + 2);
+                    args.Graphics.DrawString(PinInOut.Get_WordPin(OpCode[2] >> 8, OpCode[2] & 0xFF).ToString(), drawFont, drawBrush, drawPoint, drawFormat);
+                }
+            }
+        }
+        /// <summary>
+        /// Adds the two inputs into the output word and reports success through the block's bit
+        /// in area 0xA2.
+        /// </summary>
+        public override void Method()
+        {
+            int MethodResult = 0;
+            float value_in1 = 0;
+            float value_in2 = 0;
+
+            if (OpCode[2] != 0x8000)
+            {
+                value_in1 = PinInOut.Get_WordPin(OpCode[0] >> 8, OpCode[0] & 0xFF);
+                value_in2 = PinInOut.Get_WordPin(OpCode[1] >> 8, OpCode[1] & 0xFF);
+                PinInOut.Set_WordPin(OpCode[2] >> 8, OpCode[2] & 0xFF, (ushort)(value_in1 + value_in2));
+                MethodResult = 1;
+            }
+
+            PinInOut.Set_BitPin(0xA2, PinInOut.Logic_Gate_Index++, MethodResult);
+            Output_Status = MethodResult == 1;
+        }
+        public override int OpenSetupDialog()
+        {
+            var opmodelvm = new OpcodeViewModel();
+            opmodelvm.OpcodeGroup1 = Common_Function.Opcode_Word_Float;
+            opmodelvm.OpcodeGroup2 = Common_Function.Opcode_Word_Float;
+            opmodelvm.OpcodeGroup3 = Common_Function.OpcodeWord23;
+
+            opmodelvm.OpcodeSelect1 = true;
+            opmodelvm.OpcodeSelect2 = true;
+            opmodelvm.OpcodeSelect3 = true;
+
+            opmodelvm.OpcodeTitle1 = "Input";
+            opmodelvm.OpcodeTitle2 = "Input";
+            opmodelvm.OpcodeTitle3 = "Output";
+
+            opmodelvm.Opcode1 = OpCode[0];
+            opmodelvm.Opcode2 = OpCode[1];
+            opmodelvm.Opcode3 = OpCode[2];
+
+            opmodelvm = Common_Function.GetBlockOpcode(opmodelvm, "ADD", 0xFFFF);
+
+            OpCode[0] = opmodelvm.Opcode1;
+            OpCode[1] = opmodelvm.Opcode2;
+            OpCode[2] = opmodelvm.Opcode3;
+
+            return 0;
+        }
+        public override void SetupOutputCode(int checkindex)
+        {
+            OutputCode = 0xA200 + BlockIndex;
+            FuncIndex = Array.IndexOf(Common_Function.LogicBlockUseArray, false);
+            Common_Function.LogicBlockUseArray[FuncIndex] = true;
+        }
+    }
+}
