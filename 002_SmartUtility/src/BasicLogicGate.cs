@@ -1,3 +1,5 @@
+using A80Series_LogicFlowChar.Simulator;
+
 namespace Smart_Utility
 {
     public static class BasicLogicGate

@@ -34,6 +34,9 @@ namespace Smart_Utility
         }
     }
     // Ethernet client
+    public delegate void EthernetClientReceivedStringEventHendler(object sender, EthernetClientReceivedStringEventArts e);
+    public delegate void EthernetClientReceivedByteEventHendler(object sender, EthernetClientReceivedByteEventArts e);
+
     public class EthernetClient
     {
         /// <summary>
@@ -257,11 +260,12 @@ namespace Smart_Utility
         public byte[] SendMsgWithRxDataPayLoad(Byte[] msgByte)
         {
             // String data tx
-            NetworkStream myNetworkStream = myTcpClient.GetStream();
+            NetworkStream myNetworkStream = null;
             try
             {
                 // Set inside the try so a timeout or socket error is caught and reported as null
                 // rather than thrown.
+                myNetworkStream = myTcpClient.GetStream();
                 myNetworkStream.ReadTimeout = 1000;
                 myNetworkStream.WriteTimeout = 1000;
                 if (myNetworkStream.CanWrite)
@@ -280,7 +284,7 @@ namespace Smart_Utility
             }
             catch (Exception ex)
             {
-                myNetworkStream.Close();
+                myNetworkStream?.Close();
                 return null;
             }
         }
@@ -463,10 +467,10 @@ namespace Smart_Utility
                     {
                         int numberOfBytesRead = 0;
                         numberOfBytesRead = myNetworkStream.Read(myReadBuffer, 0, myTcpClient.ReceiveBufferSize);
-                        // As in ReceiveMsgByte, only the last chunk survives when the data arrives
-                        // in several reads.
-                        str = new byte[numberOfBytesRead];
-                        Array.Copy(myReadBuffer, 0, str, 0, numberOfBytesRead);
+                        // A reply read in several chunks is joined.
+                        int oldLength = (str == null) ? 0 : str.Length;
+                        Array.Resize(ref str, oldLength + numberOfBytesRead);
+                        Array.Copy(myReadBuffer, 0, str, oldLength, numberOfBytesRead);
                     }
                     else
                     {

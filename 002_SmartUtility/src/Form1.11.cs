@@ -1,4 +1,3 @@
-using A80Series_LogicFlowChar.Dev;
 using System;
 using System.Configuration;
 using System.Data.SQLite;

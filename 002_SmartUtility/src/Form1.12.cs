@@ -641,6 +641,7 @@ namespace Smart_Utility {
             this.tSMItemIOClear.Text = "清除";
             this.tSMItemIOClear.Click += new System.EventHandler(this.tSMItemIOClear_Click);
             this.Image16.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("Image16.ImageStream")));
+            this.Image16.Images.AddRange(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Repeat<System.Drawing.Image>(new System.Drawing.Bitmap(16, 16), 8)));
             this.Image16.TransparentColor = System.Drawing.Color.Transparent;
             this.Image16.Images.SetKeyName(0, "Bulb_LG.ico");
             this.Image16.Images.SetKeyName(1, "Bulb_DG.ico");
@@ -691,11 +692,13 @@ namespace Smart_Utility {
             this.timer1.Interval = 50;
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             this.ImageBulb.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ImageBulb.ImageStream")));
+            this.ImageBulb.Images.AddRange(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Repeat<System.Drawing.Image>(new System.Drawing.Bitmap(16, 16), 2)));
             this.ImageBulb.TransparentColor = System.Drawing.Color.Transparent;
             this.ImageBulb.Images.SetKeyName(0, "Pic_On.ico");
             this.ImageBulb.Images.SetKeyName(1, "Pic_Off.ico");
             this.timer2.Tick += new System.EventHandler(this.timer2_Tick);
             this.Image32.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("Image32.ImageStream")));
+            this.Image32.Images.AddRange(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Repeat<System.Drawing.Image>(new System.Drawing.Bitmap(16, 16), 4)));
             this.Image32.TransparentColor = System.Drawing.Color.Transparent;
             this.Image32.Images.SetKeyName(0, "SimuOff.ico");
             this.Image32.Images.SetKeyName(1, "SimuOn.ico");

@@ -1,4 +1,3 @@
-using DA.IIoT.FlowCore;
 using System.Drawing.Drawing2D;
 using System.IO.Ports;
 using System.Threading;

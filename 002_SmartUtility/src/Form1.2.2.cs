@@ -491,7 +491,7 @@ namespace Smart_Utility
                 {
                     ModObvirex.Y_Model.Init = false;
                 }
-                ModObvirex.LoadMen2SET(APPDefault);
+                ModObvirex.LoadMen2SET(APPDefault + str + "\\");
 
                 tSSLabel3.Text = ModObvirex.LoadMenory((Byte)id);
 

@@ -88,7 +88,6 @@ namespace Smart_Utility
 
         }
                 
-        private Boolean AI_Type_ComboBox_SelectedIndex_En = false;
 
         private void Btn_AIOType_Restore_Click(object sender, EventArgs e)
         {
@@ -521,6 +520,8 @@ namespace Smart_Utility
         {
             GridIDCode.EndEdit();
             Set_Mouse_Show_Status_WaitCursor();
+            flgUpdate = 0;
+            Tab_Update("IDCode");
             if (flgUpdate == 0)
             {
                 tSSLabel3.Text = Class_Language.Multi_Language("UpdateOK");
@@ -571,10 +572,10 @@ namespace Smart_Utility
         private void btnU19_Click(object sender, EventArgs e)
         {
             Set_Mouse_Show_Status_WaitCursor();
-            // Register 65 is sent with a single-register write only when E_C is 5.
+            // Register 66 is sent with a single-register write only when E_C is 5.
             if (E_C == 5)
             {
-                CWrite06(65);
+                CWrite06(66);
             }
             if (flgUpdate == 0)
             {

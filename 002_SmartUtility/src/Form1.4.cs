@@ -6,8 +6,6 @@ using System.Configuration;
 using System.Data;
 using System.Data.OleDb;
 using System.Data.SQLite;
-using DGVPrinterHelper;
-using DYO_TCP_ComPort;
 using System.Text;
 using Dapper;
 using System.Windows.Forms.VisualStyles;
@@ -148,7 +146,7 @@ namespace Smart_Utility
         {
             short h = Get_Motor_state();
             Restore();
-            Tab_Flash("MotorD");
+            Tab_Flash("MotorD2");
             FlashMotorComBox(ref AIO_Set, "MotorD2");
             Set_Motor_state(h, 2);
         }
@@ -937,8 +935,8 @@ namespace Smart_Utility
                 {
                     SSTabMain.Controls.Add(Motor_Select);
                     SSTabMain.Controls.Add(MotorS1);
-                    SSTabMain.Controls.Add(MotorD1);
-                    SSTabMain.Controls.Add(MotorD2);
+                    SSTabMain.Controls.Add(MotorD3);
+                    SSTabMain.Controls.Add(MotorD4);
                 }
                 Motor_UI_Using("Motor_Select");
             }

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using A80Series_DLL;
-using YDAQ_LogicFlowChar;
 using System.Threading;
 
 namespace Smart_Utility

@@ -92,7 +92,7 @@ namespace Smart_Utility
                 ModObvirex.Y_Model.A4x01[(Int32)Other.ButtonMode3] = 80;
                 txtButtonMode3.Text = "80";
             }
-            if ((ModObvirex.Y_Model.A4x01[(Int32)Other.ButtonMode3] < ModObvirex.Y_Model.A4x01[(Int32)Other.DCMotor4_Repeat]) ||
+            if ((ModObvirex.Y_Model.A4x01[(Int32)Other.ButtonMode3] < (Int32)Other.DCMotor4_Repeat) ||
                 (ModObvirex.Y_Model.A4x01[(Int32)Other.ButtonMode3] > 80))
             {
                 ModObvirex.Y_Model.A4x01[(Int32)Other.ButtonMode3] = 80;

@@ -22,7 +22,7 @@ namespace Smart_Utility
 			int rows = GridAIOType.CurrentRow.Index;
 			int cell = GridAIOType.CurrentCell.ColumnIndex;
 			if (ModObvirex.Y_Model.A4x01[210] == 4114 || ModObvirex.Y_Model.A4x01[210] == 0x8012 || ModObvirex.Y_Model.A4x01[210] == 6162
-				|| ModObvirex.Y_Model.A4x01[210] == 0x8822)
+				|| ModObvirex.Y_Model.A4x01[210] == 0x8812)
 			{
 				if (GridAIOType.Columns[cell].Name == InputType_Ch01_1012)
 				{
@@ -62,7 +62,7 @@ namespace Smart_Utility
 				}
 			}
 			else if (ModObvirex.Y_Model.A4x01[210] == 4121 || ModObvirex.Y_Model.A4x01[210] == 0x1819 || ModObvirex.Y_Model.A4x01[210] == 32793 
-				|| ModObvirex.Y_Model.A4x01[210] == 0x8829)
+				|| ModObvirex.Y_Model.A4x01[210] == 0x8819)
 			{
 				if (GridAIOType.Columns[cell].Name == InputType_1019)
 				{
@@ -78,7 +78,7 @@ namespace Smart_Utility
 					GridAIOType.Rows[rows].Cells[_AI_T].Value = ((ComboBox)sender).SelectedIndex;
 				}
 			}
-			else if (ModObvirex.Y_Model.A4x01[210] == 4134)
+			else if (ModObvirex.Y_Model.A4x01[210] == 4134 || ModObvirex.Y_Model.A4x01[210] == 0x1036)
 			{
 				if (GridAIOType.Columns[cell].Name == OutputType_1026)
 				{
@@ -352,7 +352,7 @@ namespace Smart_Utility
 				}
 				else
 				{
-					if (ss[2] == null)
+					if (ss.Length < 3 || ss[2] == null)
 					{
 						MessageBox.Show("Value = \"" + ee.ToString() + "\" ， " + Class_Language.Multi_Language("DataGridView_ValidaCell_OutRange"), "Remind you");
 					}
@@ -546,7 +546,7 @@ namespace Smart_Utility
 			string[] AI_SimValue = null;
 			string[] AI_Sim_hint = null;
 
-			if (Module_Name == 4114 || Module_Name == 0x8012 || Module_Name == 6162 || Module_Name == 0x8822)
+			if (Module_Name == 4114 || Module_Name == 0x8012 || Module_Name == 6162 || Module_Name == 0x8812)
 			{
 				AI_SimValue = new string[] { "4.0", "mA", "4.0", "mA", "-200.0", "°C", "-200.0", "°C",
 					"4.0", "mA", "4.0", "mA", "4.0", "mA", "4.0", "mA", };
@@ -637,7 +637,7 @@ namespace Smart_Utility
 					Tab_Flash("AI_Floating");
 				}
 			}
-			else if (Module_Name == 4121 || Module_Name == 0x1819 || Module_Name == 32793 || Module_Name == 0x8829)
+			else if (Module_Name == 4121 || Module_Name == 0x1819 || Module_Name == 32793 || Module_Name == 0x8819)
 			{
 				AI_SimValue = new string[] { "4.0", "mA", "4.0", "mA", "4.0", "mA", "4.0", "mA",
 					"4.0", "mA", "4.0", "mA", "4.0", "mA", "4.0", "mA"};

@@ -1132,6 +1132,7 @@ namespace Smart_Utility
             // Image21
             // 
             this.Image21.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("Image21.ImageStream")));
+            this.Image21.Images.AddRange(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Repeat<System.Drawing.Image>(new System.Drawing.Bitmap(16, 16), 21)));
             this.Image21.TransparentColor = System.Drawing.Color.Transparent;
             this.Image21.Images.SetKeyName(0, "computer_pc_32px_11132_easyicon.net.png");
             this.Image21.Images.SetKeyName(1, "COM.ico");

@@ -159,7 +159,7 @@ namespace Smart_Utility
             {
                 if (EasyLogic_Edit)
                 {
-                    DialogResult result = MessageBox.Show (Class_Language.Multi_Language ("TView4"), Class_Language.Multi_Language ("toolStripOpenIO2,"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                    DialogResult result = MessageBox.Show (Class_Language.Multi_Language ("TView4"), Class_Language.Multi_Language ("toolStripOpenIO2"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (result == DialogResult.Yes)
                     {
                         // Flattens the 128 steps of 8 bytes each into IOProg[0..1023] before
@@ -514,6 +514,7 @@ namespace Smart_Utility
             if (tabMain.SelectedTab.Name == "TabIOProg")
             {
                 Tab_Selec("IOM");
+                ToolBar_Simulation.Enabled = true;
                 // Download is only ever enabled here, when a module is present (E_C == 5) and Init
                 // is true; this handler never disables it.
                 if (E_C == 5 && ModObvirex.Y_Model.Init) {

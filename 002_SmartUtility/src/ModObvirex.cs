@@ -120,7 +120,7 @@ namespace Smart_Utility
                     if (Rx == null || (Rx[1] & 0x80) != 0)
                     {
                         str += i.ToString() + " , ";
-                        return Class_Language.Multi_Language("Upload_Download_noModule_ShowText");
+                        return Class_Language.Multi_Language("Upload_Download_noModule_ShowText") + str;
                     }
 
                     // Function 1 (coils) replies are bit-packed and go to A0x00; every other
@@ -136,7 +136,7 @@ namespace Smart_Utility
             catch (Exception ex)
             {
 
-                return Class_Language.Multi_Language("Link_Communication_Incorrect");
+                return Class_Language.Multi_Language("Link_Communication_Incorrect") + ex.Message;
             }
             return str;
         }
@@ -273,9 +273,7 @@ namespace Smart_Utility
             // 0x0053 gives "3084S".
             Y_ModelName = Y_Model.A4x01[210].ToString("X4");
 
-            // Convert.ToChar receives the whole 16-bit word here, so a nonzero high byte makes a
-            // non-ASCII character rather than just the low byte.
-            if ((Y_Model.A4x01[211] & 0x00ff) != 0) Y_ModelName += Convert.ToChar(Y_Model.A4x01[211]).ToString();
+            if ((Y_Model.A4x01[211] & 0x00ff) != 0) Y_ModelName += Convert.ToChar(Y_Model.A4x01[211] & 0x00ff).ToString();
             if ((Y_Model.A4x01[211] & 0xff00) != 0) Y_ModelName += Convert.ToChar(Y_Model.A4x01[211] >> 8).ToString();
 
             return Y_ModelName;
@@ -293,7 +291,7 @@ namespace Smart_Utility
 
             if ((Y_Model.A4x01[179] & 0x00ff) != 0)
             {
-                Y_ModelName += Convert.ToChar(Y_Model.A4x01[211]).ToString();
+                Y_ModelName += Convert.ToChar(Y_Model.A4x01[179] & 0x00ff).ToString();
             }
         }
         //現在目標模組可過多少值
@@ -856,9 +854,7 @@ namespace Smart_Utility
                     switch (Address[2].ToLower())
                     {
                         case "num":
-                            // Here the signed value is used unless the cell has at least 5
-                            // comma-separated fields, unlike the read path, which checks for 3.
-                            if (keyword.Length < 5) DT.Tables[name].Rows[j][i] = (short)Y_Model.A4x01[Addr];
+                            if (keyword.Length < 3) DT.Tables[name].Rows[j][i] = (short)Y_Model.A4x01[Addr];
                             else if (keyword[2].ToLower() == "uw") DT.Tables[name].Rows[j][i] = Y_Model.A4x01[Addr];
                             else DT.Tables[name].Rows[j][i] = (short)Y_Model.A4x01[Addr];
                             break;
@@ -1006,9 +1002,19 @@ namespace Smart_Utility
         public static bool IOProgClear()                                    //刪除IOProg(5023A)
         {
             byte ModuleID = Form1.Get_Module_ID();
-            byte[] Tx = Class_Modbus.ModRTU_CRC_Add(Class_ObvirexModbus.Make_50H_Code(ModuleID, (ushort)1));
-            byte[] Rx = Form1.port.SendTxWithRx(Tx);
-            if (Rx == null) return false;
+            byte[] Tx, Rx;
+            if (Y_Model.sParity == "IP")
+            {
+                Tx = Class_ObvirexModbus.Make_50H_Code(Y_Model.Init ? (byte)0 : (byte)Y_Model.A4x01[511], (ushort)1);
+                Form1.client.ReConnect(Y_Model.Yip, Y_Model.A4x01[512]);
+                Rx = EthernetTools.RemoveModbusTcpHeader(Form1.client.SendMsgWithRxDataPayLoad(EthernetTools.AddModbusTcpHeader(Tx)));
+            }
+            else
+            {
+                Tx = Class_Modbus.ModRTU_CRC_Add(Class_ObvirexModbus.Make_50H_Code(ModuleID, (ushort)1));
+                Rx = Form1.port.SendTxWithRx(Tx);
+            }
+            if (Rx == null || Rx.Length < Tx.Length) return false;
             for (int i = 0; i < Tx.Length; i++)
             {
                 if (Tx[i] != Rx[i]) return false;
@@ -1032,8 +1038,8 @@ namespace Smart_Utility
 
                     for (ushort i = 0; i < 32; i++)
                     {
-                        byte[] rawRequest = EthernetTools.AddModbusTcpHeader(Class_ObvirexModbus.Make_55H_Code(i, ModuleID, (ushort)1));
-                        Rx = EthernetTools.RemoveModbusTcpHeader(Form1.client.SendMsgWithRxDataPayLoad(rawRequest));
+                        byte[] request = EthernetTools.AddModbusTcpHeader(Class_ObvirexModbus.Make_55H_Code(i, ModuleID, (ushort)1));
+                        Rx = EthernetTools.RemoveModbusTcpHeader(Form1.client.SendMsgWithRxDataPayLoad(request));
 
                         // Over TCP the header is stripped, so a good reply is 38 bytes (6 header
                         // bytes plus 32 data bytes); the serial branch expects 40 because the
@@ -1055,8 +1061,7 @@ namespace Smart_Utility
                     }
 
                     // 讀 a4x01 下半段 
-                    byte[] rawRequest = EthernetTools.AddModbusTcpHeader(Class_Modbus.RTU_03_Func(ModuleID, (ushort)(IOSCount), (ushort)32));
-                    Rx = EthernetTools.RemoveModbusTcpHeader(Form1.client.SendMsgWithRxDataPayLoad(rawRequest));
+                    Rx = EthernetTools.RemoveModbusTcpHeader(Form1.client.SendMsgWithRxDataPayLoad(Class_Modbus.TCP_03_Func(ModuleID, (ushort)(IOSCount), (ushort)32)));
 
                     // The 32 timer/counter words are read straight into A4x01 at IOSCount, so they
                     // bypass IOProg[1024..] until TC2IOProg rebuilds that area.
@@ -1160,7 +1165,7 @@ namespace Smart_Utility
                         Array.Copy(IOProg, (i * 32), IOP, 0, 32);
 
                         byte[] Rx = Form1.port.SendTxWithRx(Class_Modbus.ModRTU_CRC_Add(Class_ObvirexModbus.Make_54H_Code(i, IOP, ModuleID, (ushort)1)));
-                        if (Rx != null || Rx.Length == 8)
+                        if (Rx != null && Rx.Length == 8)
                         {
                             SpinWait.SpinUntil(() => false, 500);
                         }
@@ -1330,23 +1335,19 @@ namespace Smart_Utility
                             switch (Convert.ToInt32(Keyword[3]))
                             {
                                 case 1:
-                                    // Integer division and remainder keep the sign on both parts,
-                                    // so -15 with one decimal shows as "-1.-5".
-                                    dt.Rows[dt_row][j] = ((short)(Y_Model.A4x01[Addr_S+j]) / 10) + "." + ((short)(Y_Model.A4x01[Addr_S+j]) % 10).ToString("0");
+                                    dt.Rows[dt_row][j] = ((short)(Y_Model.A4x01[Addr_S + j]) / 10m).ToString("0.0", System.Globalization.CultureInfo.InvariantCulture);
                                     break;
                                 case 2:
-                                    dt.Rows[dt_row][j] = ((short)(Y_Model.A4x01[Addr_S + j]) / 100) + "." + ((short)(Y_Model.A4x01[Addr_S + j]) % 100).ToString("00");
+                                    dt.Rows[dt_row][j] = ((short)(Y_Model.A4x01[Addr_S + j]) / 100m).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
                                     break;
                                 case 3:
-                                    dt.Rows[dt_row][j] = ((short)(Y_Model.A4x01[Addr_S + j]) / 1000) + "." + ((short)(Y_Model.A4x01[Addr_S + j]) % 1000).ToString("000");
+                                    dt.Rows[dt_row][j] = ((short)(Y_Model.A4x01[Addr_S + j]) / 1000m).ToString("0.000", System.Globalization.CultureInfo.InvariantCulture);
                                     break;
                                 case 4:
-                                    dt.Rows[dt_row][j] = ((short)(Y_Model.A4x01[Addr_S + j]) / 10000) + "." + ((short)(Y_Model.A4x01[Addr_S + j]) % 10000).ToString("0000");
+                                    dt.Rows[dt_row][j] = ((short)(Y_Model.A4x01[Addr_S + j]) / 10000m).ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture);
                                     break;
                                 case 5:
-                                    // A short never exceeds 100000, so five decimals always shows
-                                    // "0." followed by the remainder.
-                                    dt.Rows[dt_row][j] = ((short)(Y_Model.A4x01[Addr_S + j]) / 100000) + "." + ((short)(Y_Model.A4x01[Addr_S + j]) % 100000).ToString("00000");
+                                    dt.Rows[dt_row][j] = ((short)(Y_Model.A4x01[Addr_S + j]) / 100000m).ToString("0.00000", System.Globalization.CultureInfo.InvariantCulture);
                                     break;
                                 default:
                                     dt.Rows[dt_row][j] = ((short)Y_Model.A4x01[Addr_S + j]).ToString();
@@ -2004,9 +2005,7 @@ namespace Smart_Utility
                                 case 3:
                                     v1 = (short)(Value / 1000);
                                     v2 = Math.Abs((short)(Value % 1000));
-                                    // Three decimals here use the "#00" format, so 1005 shows as
-                                    // "1.05" rather than "1.005".
-                                    DT.Tables[name].Rows[a][b] = v1 + "." + v2.ToString("#00");
+                                    DT.Tables[name].Rows[a][b] = v1 + "." + v2.ToString("000");
                                     break;
                                 default:
                                     DT.Tables[name].Rows[a][b] = Value;
@@ -2051,7 +2050,7 @@ namespace Smart_Utility
                                 case 3:
                                     v1 = (ushort)(Value / 1000);
                                     v2 = (ushort)(Value % 1000);
-                                    DT.Tables[name].Rows[a][b] = v1 + "." + v2.ToString("#00");
+                                    DT.Tables[name].Rows[a][b] = v1 + "." + v2.ToString("000");
                                     break;
                                 default:
                                     DT.Tables[name].Rows[a][b] = Value;
@@ -2258,22 +2257,18 @@ namespace Smart_Utility
                         ValueBCD[0] = Y_Model.A0x00[Addr];
                         Form1.CWrite15((ushort)(Addr * 8), ValueBCD);
                         ValueBCD[0] = Y_Model.A0x00[Addr + 1];
-                        // This second coil write goes to address Addr*8+1, unlike the other update
-                        // paths, which use (Addr+1)*8.
-                        Form1.CWrite15((ushort)((Addr * 8) + 1), ValueBCD);
+                        Form1.CWrite15((ushort)((Addr + 1) * 8), ValueBCD);
                     }
                 }
                 else if(Address[0]== "4")
                 {
                     for (k = 1; k < Y_Model.YDataSet.Tables[name].Columns.Count - 1; k++)
                     {
-                        // Row values go to Addr+k starting at k=1, so register Addr itself is
-                        // never written by this loop.
-                        Y_Model.A4x01[Addr + k] = (ushort)DT.Rows[j][k - 1];
+                        Y_Model.A4x01[Addr + k - 1] = (ushort)DT.Rows[j][k - 1];
                     }
                     if (E_C == 5)
                     {
-                        Form1.CWrite16((ushort)(Addr), (byte)(DT.Rows.Count));
+                        Form1.CWrite16((ushort)(Addr), (byte)(Y_Model.YDataSet.Tables[name].Columns.Count - 2));
                     }
                 }
                 else

@@ -8,6 +8,22 @@ namespace Smart_Utility
     /// Wraps one SerialPort and sends request frames. Replies are collected on a background thread,
     /// then either raised through PortReceiverd or handed back in ReturnRxBuf and RxFinishFlag.
     /// </summary>
+    public class PortReceivedEventArts : EventArgs
+    {
+        public String Port { get; private set; }
+        public bool Res { get; private set; }
+        public Byte[] Rxdata { get; private set; }
+        public int Length { get; private set; }
+        public PortReceivedEventArts(String inPort, bool inres, Byte[] inrx, int inlen)
+        {
+            this.Port = inPort;
+            this.Res = inres;
+            this.Rxdata = inrx;
+            this.Length = inlen;
+        }
+    }
+    public delegate void PortReceivedEventHandler(object sender, PortReceivedEventArts e);
+
     public class ProcessSerialPort
     {
         #region Local Variable
@@ -590,12 +606,14 @@ namespace Smart_Utility
         /// <summary>
         /// Returns the port names sorted by their number, for example COM10, COM2, COM3 becomes
         /// COM2, COM3, COM10. The number is read from the fourth character on, for names of 4 to 6
-        /// characters. Names of any other length count as 0 and come back as "COM0". A non-numeric
-        /// suffix makes int.Parse throw.
+        /// characters. When any name is not a "COM" name (a device path), the names come back
+        /// unchanged.
         /// </summary>
         public string[] getAllSerialPortName()
         {
             string[] str = SerialPort.GetPortNames();
+            // Device paths such as /dev/ttyS0 are no "COM<n>" names: they are listed as they are.
+            if (Array.Exists(str, s => !s.StartsWith("COM"))) return str;
             int[] number = new int[str.Length];
             string[] data = new string[str.Length];
 

@@ -6,12 +6,14 @@ namespace Smart_Utility
     public static class SerialPortTools
     {
         /// <summary>
-        /// Returns port names in numeric order instead of the string order from GetPortNames. Names
-        /// of other than 4 to 6 characters are listed as "COM0", and a non-numeric suffix throws.
+        /// Returns "COM" port names in numeric order instead of the string order from GetPortNames;
+        /// other names come back unchanged.
         /// </summary>
         public static string[] GetAllSerialPortName()
         {
             string[] str = SerialPort.GetPortNames();
+            // Device paths such as /dev/ttyS0 are no "COM<n>" names: they are listed as they are.
+            if (Array.Exists(str, s => !s.StartsWith("COM"))) return str;
             int[] number = new int[str.Length];
             string[] data = new string[str.Length];
 

@@ -1,0 +1,120 @@
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Smart_Utility;
+using Xunit;
+using static SmartUtility.Tests.LinkKit;
+
+namespace SmartUtility.Tests.Link
+{
+    /// <summary>
+    /// Finding and reading a module over Modbus TCP against the stand-in at 127.0.0.2, and the
+    /// frames and error paths the links rest on. Every address used is loopback.
+    /// </summary>
+    [Collection("SmartUtility")]
+    public class SearchTests
+    {
+        static Form1 EthernetOnly(string port, string station)
+        {
+            Static("Class_File", "Write_Value_to_ConfigFile", Form1.LocalIPKey, "127.0.0.1");
+            Assert.StartsWith("127.", Form1.Get_Search_LocalIP());   // never probe outside loopback
+            var f = new Form1();
+            f.BaudRate = new int[13];                                  // no serial port is tried
+            Field<TextBox>(f, "Txt_Eth_ServerIP").Text = "2";
+            Field<TextBox>(f, "Txt_Eth_ServerIP_To").Text = "2";
+            Field<TextBox>(f, "Txt_Eth_LocalPort").Text = port;
+            Setting("Txt_Eth_Station_From", byte.Parse(station));
+            Setting("Txt_Eth_Station_To", byte.Parse(station));
+            return f;
+        }
+
+        [Fact]
+        public void Ethernet_search_lists_the_module_with_its_values()
+        {
+            File.Delete(Path.Combine(Application.StartupPath, "1019S.bin"));
+            using (Process m = StandIn("--tcp 127.0.0.2:15020 --id 3 --model 0x1019 --suffix S --firmware 0x1A5"))
+            {
+                try
+                {
+                    Form1 f = EthernetOnly("15020", "3");
+                    Click(f, "ToolbarRefresh_Click");
+                    Click(f, "Toolbar_Search_Click");
+
+                    ModObvirex.Obvirex_Moduled mod = ModObvirex.Dic["127.0.0.2"].Single();
+                    Assert.Equal("(3) 1019", mod.SModel);
+                    Assert.Equal("IP", mod.sParity);
+                    Assert.Equal(0x1A5, mod.A4x01[212]);
+                    Assert.Equal(3, Form1.Get_Module_ID());
+                    TreeNode group = Field<TreeView>(f, "treeView1").Nodes.Cast<TreeNode>().Single(n => n.Text == "127.0.0.2");
+                    Assert.Equal("(3) 1019", group.Nodes[0].Text);
+                }
+                finally { m.Kill(); }
+            }
+        }
+
+        [Fact]
+        public void An_empty_station_or_address_is_no_module()
+        {
+            ModObvirex.Dic.Remove("127.0.0.2");
+            using (Process m = StandIn("--tcp 127.0.0.2:15021 --id 3"))
+            {
+                try
+                {
+                    Click(EthernetOnly("15021", "7"), "Toolbar_Search_Click");
+                    Assert.False(ModObvirex.Dic.ContainsKey("127.0.0.2"));
+                }
+                finally { m.Kill(); }
+            }
+            // Nothing listens now: the read reports the failure, also without a language table.
+            ModObvirex.RenewStruct();
+            ModObvirex.Y_Model.CList.Add(new ModObvirex.Link_Table { LData = new byte[] { 3, 3, 0, 209, 0, 2 } });
+            ModObvirex.Y_Model.sParity = "IP";
+            ModObvirex.Y_Model.Yip = "127.0.0.2";
+            ModObvirex.Y_Model.A4x01[512] = 15021;
+            Assert.NotEqual("", ModObvirex.LoadMenory(3));
+        }
+
+        [Fact]
+        public void An_exception_reply_fails_the_read()
+        {
+            using (Process m = StandIn("--tcp 127.0.0.2:15022 --id 3"))
+            {
+                try
+                {
+                    ModObvirex.RenewStruct();
+                    ModObvirex.Y_Model.CList.Add(new ModObvirex.Link_Table { LData = new byte[] { 3, 3, 0, 209, 0, 2 } });
+                    ModObvirex.Y_Model.CList.Add(new ModObvirex.Link_Table { LData = new byte[] { 3, 3, 0x27, 0x10, 0, 2 } });
+                    ModObvirex.Y_Model.sParity = "IP";
+                    ModObvirex.Y_Model.Yip = "127.0.0.2";
+                    ModObvirex.Y_Model.A4x01[511] = 3;
+                    ModObvirex.Y_Model.A4x01[512] = 15022;
+                    Assert.NotEqual("", ModObvirex.LoadMenory(3));
+                    Assert.Equal(0x1019, ModObvirex.Y_Model.A4x01[210]);   // the first read went through
+                }
+                finally { m.Kill(); }
+            }
+        }
+
+        [Fact]
+        public void Frames_carry_the_Modbus_checks()
+        {
+            // Modbus over serial line V1.02: read 10 registers of station 1 from 0.
+            Assert.Equal(new byte[] { 1, 3, 0, 0, 0, 10, 0xC5, 0xCD }, Class_Modbus.RTU_03_Func(1, 0, 10));
+            Assert.True(Class_Modbus.ModRTU_CRC_Check(new byte[] { 1, 3, 0, 0, 0, 10, 0xC5, 0xCD }));
+            Assert.False(Class_Modbus.ModRTU_CRC_Check(new byte[] { 1, 3, 0, 0, 0, 11, 0xC5, 0xCD }));
+            Assert.Equal(":01030000000AF2\r\n", System.Text.Encoding.ASCII.GetString(Class_Modbus.Convert_RTU_to_ASC(new byte[] { 1, 3, 0, 0, 0, 10 })));
+            byte[] tcp = Class_Modbus.TCP_03_Func(1, 0, 10);
+            Assert.Equal(new byte[] { 0, 0, 0, 6, 1, 3, 0, 0, 0, 10 }, tcp.Skip(2).ToArray());
+        }
+
+        [Fact]
+        public void The_model_name_takes_the_suffix_bytes()
+        {
+            ModObvirex.RenewStruct();
+            ModObvirex.Y_Model.A4x01[210] = 0x3084;
+            ModObvirex.Y_Model.A4x01[211] = 0x4153;
+            Assert.Equal("3084SA", ModObvirex.Check_Name());
+        }
+    }
+}
