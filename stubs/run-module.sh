@@ -2,7 +2,7 @@
 # Starts the stand-in module (stubs/ModuleStandIn, a stand-in for the A80 I/O module) with the
 # given arguments, first building it and the pty shim (stubs/ptyshim) when they are missing or
 # older than their source. "--build" alone only builds.
-#   stubs/run-module.sh --tcp 127.0.0.2:502 --pty /tmp/ttyA80 [--id 1] [--model 0x1019] [--suffix S]
+#   stubs/run-module.sh --tcp 127.0.0.2:502 --pty /tmp/ttyA80 [--id 1] [--model 0x8019] [--suffix ""]
 #       [--firmware 0x10] [--baud 9600] [--parity N|O|E] [--stop 1|2] [--date 0xFFFF] [--verbose]
 # A serial client opens the --pty path under LD_PRELOAD=$PTYSHIM (default /tmp/ptyshim.so).
 set -e

@@ -42,11 +42,15 @@ namespace A80Series_LogicFlowChar
             // The code is read in groups of four, an opcode followed by three operands. A 0x8000
             // slot becomes a NOP block, a 0 slot is skipped but keeps its number, since both own
             // a gate bit, and 0x80FF ends the list. If the length is not a multiple of four, the
-            // last group can read past the end of the array.
+            // last group can read past the end of the array. The 0x8000 slots after the last other
+            // block are the empty rest of a Smart Utility program and get no block.
+            int last = -1;
+            for (int i = 0; i < LogicCode.Length - 1 && LogicCode[i] != 0x80FF; i += 4)
+                if (LogicCode[i] != 0 && LogicCode[i] != 0x8000) last = i;
             for (int i = 0; i < LogicCode.Length - 1; i += 4)
             {
                 if (LogicCode[i] == 0) { b_index++; continue; }
-                if (LogicCode[i] == 0x80FF) break;
+                if (LogicCode[i] == 0x80FF || i > last) break;
 
                 // The index counts only real blocks, so blocks built later for registers continue
                 // the same numbering.

@@ -513,6 +513,7 @@ namespace Smart_Utility
         {
             GridIDCode.EndEdit();
             Restore();
+            Tab_Flash("IDCode");
             tSSLabel3.Text = Class_Language.Multi_Language("Restore_OK");
         }
 
@@ -609,6 +610,7 @@ namespace Smart_Utility
         {
             GridRF24G.EndEdit();
             Restore();
+            Tab_Flash("RF24G");
             tSSLabel3.Text = Class_Language.Multi_Language("ToolbarUpload2");
         }
 

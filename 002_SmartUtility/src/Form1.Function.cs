@@ -515,6 +515,7 @@ namespace Smart_Utility
             {
                 Tab_Selec("IOM");
                 ToolBar_Simulation.Enabled = true;
+                Toolbar_NewIO.Enabled = Toolbar_OpenIO.Enabled = Toolbar_SaveIO.Enabled = Toolbar_SaveAsIO.Enabled = Toolbar_LogicFlowChar.Enabled = true;
                 // Download is only ever enabled here, when a module is present (E_C == 5) and Init
                 // is true; this handler never disables it.
                 if (E_C == 5 && ModObvirex.Y_Model.Init) {

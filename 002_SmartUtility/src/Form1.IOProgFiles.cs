@@ -81,7 +81,9 @@ namespace Smart_Utility
         private string IOBin_Directory()
         {
             string dir = Settings.Default.IOPFilePath;
-            return string.IsNullOrEmpty(dir) || !Directory.Exists(dir) ? Application.StartupPath + "\\IO-Prog" : dir;
+            // IO-Prog also takes output.txt, which Save As writes after the file.
+            string progDir = Class_File.GetDirectory(Application.StartupPath + "\\IO-Prog");
+            return string.IsNullOrEmpty(dir) || !Directory.Exists(dir) ? progDir : dir;
         }
 
         private void Remember_IOBin(string path)

@@ -32,14 +32,14 @@ namespace Smart_Utility
         private void Toolbar_Search_Click(object sender, EventArgs e)
         {
             SearchStop = false;
-            Toolbar_Search.Enabled = false;
+            Toolbar_Search.Enabled = MenuItem_Search.Enabled = false;
             Toolbar_SearchStop.Enabled = true;
             Set_Mouse_Show_Status_WaitCursor();
             int found = Search_Serial() + Search_Ethernet();
-            if (found == 0) tSSLabel3.Text = Class_Language.Multi_Language("Upload_Download_noModule_ShowText");
+            tSSLabel3.Text = (found == 0) ? Class_Language.Multi_Language("Upload_Download_noModule_ShowText") : "(" + found.ToString() + ") " + ModObvirex.Y_Model.SModel;
             Toolbar_RefreshData.Enabled = found > 0;
             Toolbar_SearchStop.Enabled = false;
-            Toolbar_Search.Enabled = true;
+            Toolbar_Search.Enabled = MenuItem_Search.Enabled = true;
             treeView1.ExpandAll();
             Set_Mouse_Show_Status_Default();
         }
@@ -68,16 +68,36 @@ namespace Smart_Utility
         {
             Set_Mouse_Show_Status_WaitCursor();
             string res;
+            Link_Module();
             if (ModObvirex.Y_Model.sParity == "IP")
-            {
-                client.ReConnect(ModObvirex.Y_Model.Yip, ModObvirex.Y_Model.A4x01[512]);
                 res = ModObvirex.LoadMenoryIP((byte)ModObvirex.Y_Model.A4x01[511], client);
-            }
             else
                 res = ModObvirex.LoadMenory(Get_Module_ID());
             UpdateData();
+            foreach (TabPage page in tabValue.TabPages)
+                if (ModObvirex.CheckTable(page.Name)) Tab_Flash(page.Name);
             tSSLabel3.Text = res == "" ? Class_Language.Multi_Language("UpdateOK") : res;
             Set_Mouse_Show_Status_Default();
+        }
+
+        /// <summary>
+        /// Points the TCP client, or the serial port with the module's own format, at the selected
+        /// module of a search (its node's parent is its port).
+        /// </summary>
+        private void Link_Module()
+        {
+            if (E_C != 5) return;
+            if (ModObvirex.Y_Model.sParity == "IP")
+            {
+                client.ReConnect(ModObvirex.Y_Model.Yip, ModObvirex.Y_Model.A4x01[512]);
+                return;
+            }
+            port.ClosePort();
+            port.SetPortName(P_Node);
+            port.SetBaudRate(ModObvirex.Y_Model.iBaudrate);
+            port.SetParity(ModObvirex.Y_Model.sParity);
+            port.SetStopBits(ModObvirex.Y_Model.iStopBit);
+            port.OpenPort();
         }
 
         private void Toolbar_Broadcast_Click(object sender, EventArgs e)
@@ -164,8 +184,7 @@ namespace Smart_Utility
                     Search_SetIP(ip, id, tcpPort);
                     client.ReConnect(ip, tcpPort);
                     ModObvirex.LoadMenoryIP((byte)id, client);
-                    ModObvirex.Y_Model.A4x01[511] = (ushort)id;
-                    ModObvirex.Y_Model.A4x01[512] = (ushort)tcpPort;
+                    Search_SetIP(ip, id, tcpPort);
                     Search_AddModule(ip, (byte)id);
                     found++;
                 }

@@ -25,6 +25,7 @@ namespace Smart_Utility
             tp_Total = tp.Length;
             // The "Dir" drop-down columns of the motor grids (model 3084).
             GridComboBoxMode_3084("3084");
+            Set_BelowDgv_RowHeadersWidth();
 
             Size = new Size(Convert.ToInt32(Class_File.Search_ValueString_by_Key_in_ConfigFiles(_Using_in_ConfigFile[0, 0], _Using_in_ConfigFile[0, 1])),
                             Convert.ToInt32(Class_File.Search_ValueString_by_Key_in_ConfigFiles(_Using_in_ConfigFile[1, 0], _Using_in_ConfigFile[1, 1])));

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using System.Threading;
 using A80Series_LogicFlowChar.FunctionBlock.Analog;
 using A80Series_LogicFlowChar.FunctionBlock.ElseFunction;
@@ -39,14 +38,16 @@ namespace LogicFlowChar
                 IBlockShape[] blocks = new IBlockShape[128];
                 for (int i = 0; i < 128; i++) blocks[i] = Block(ioProg, i);
                 // The blocks' edge and time memories start empty.
-                foreach (FieldInfo f in typeof(Elements).GetFields(BindingFlags.NonPublic | BindingFlags.Static))
-                    if (f.GetValue(null) is int[] a) Array.Clear(a, 0, a.Length);
-                int last = Environment.TickCount / 100;
+                foreach (int[] state in new[] { Elements.Counter_Enable, Elements.LSHIFT_Enable, Elements.RSHIFT_Enable,
+                    Elements.PLS_TriggerTemp, Elements.PLF_TriggerTemp, Elements.AmModbusTx_TriggerTemp, Elements.Timer_Caculator })
+                    Array.Clear(state, 0, state.Length);
+                Elements.Cumulative_Time_Temp = Environment.TickCount / 100;
                 while (!Stop_OnlineSimulation)
                 {
+                    // Whole 100 ms ticks since the last scan, for the timers.
                     int now = Environment.TickCount / 100;
-                    Set_TimeBase(now - last);
-                    last = now;
+                    Elements.Cumulative_Time_Base100ms = now - Elements.Cumulative_Time_Temp;
+                    Elements.Cumulative_Time_Temp = now;
                     ImageIn(coils, regs);
                     Scan(ioProg, blocks);
                     ImageOut(coils, regs);
@@ -119,9 +120,9 @@ namespace LogicFlowChar
                     case 0x99: b = new FB_WEEKLY_TIMER(); break;
                     case 0x9A: b = new FB_AMMODBUSTX(); break;
                     case 0x9B: b = new FB_AO(); break;
-                    case 0x9C: b = Analog("FB_AOConversion"); break;
-                    case 0x9D: b = Analog("FB_AIConversion"); break;
-                    case 0x9E: b = Analog("FB_AICMP"); break;
+                    case 0x9C: b = new FB_AOConversion(); break;
+                    case 0x9D: b = new FB_AIConversion(); break;
+                    case 0x9E: b = new FB_AICMP(); break;
                     case 0x9F: b = new FB_SM_FLAG(); break;
                 }
             }
@@ -130,22 +131,6 @@ namespace LogicFlowChar
             b.FuncIndex = ioProg[r + 1];
             b.OpCode = new List<int> { Operand(ioProg, r, 1), Operand(ioProg, r, 2), Operand(ioProg, r, 3) };
             return b;
-        }
-
-        /// <summary>
-        /// The analog conversion and compare blocks are internal to 001.
-        /// </summary>
-        private static IBlockShape Analog(string name)
-        {
-            return (IBlockShape)Activator.CreateInstance(typeof(FB_AO).Assembly.GetType("A80Series_LogicFlowChar.FunctionBlock.Analog." + name), true);
-        }
-
-        /// <summary>
-        /// Elements' 100 ms time base is internal to 001; the timers read it.
-        /// </summary>
-        private static void Set_TimeBase(int ticks)
-        {
-            typeof(Elements).GetField("Cumulative_Time_Base100ms", BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, ticks);
         }
 
         private static void ImageIn(byte[] coils, ushort[] regs)

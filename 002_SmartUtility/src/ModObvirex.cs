@@ -1733,9 +1733,9 @@ namespace Smart_Utility
                         {
                                 Y_Model.A4x01[Addr + k*3] = (ushort)DT.Rows[k][i - 2];
                         }
-                        // Only on the second map column is one 96-word block sent, starting two
+                        // Once the third map column is stored, one 96-word block is sent, starting two
                         // registers before Addr, which covers all motor data in one request.
-                        if (E_C == 5&&i==3)
+                        if (E_C == 5&&i==4)
                         {
                             Form1.CWrite16((ushort)(Addr-2), (byte)(96));//因為分離式 對象定義進CFS後的數量需要小於100個，之後性質不一樣就分段
                             if (Form1.flgUpdate != 0)
@@ -1988,24 +1988,17 @@ namespace Smart_Utility
                             }
                             //取得解析後數值
                             short Value = (short)Y_Model.A4x01[Addr + b];
-                            short v1 = 0, v2 = 0;
                             //帶入數值
                             switch (point)
                             {
                                 case 1:
-                                    v1 = (short)(Value / 10);
-                                    v2 = Math.Abs((short)(Value % 10));
-                                    DT.Tables[name].Rows[a][b] = v1 + "." + v2.ToString("#0");
+                                    DT.Tables[name].Rows[a][b] = (Value / 10m).ToString("0.0", System.Globalization.CultureInfo.InvariantCulture);
                                     break;
                                 case 2:
-                                    v1 = (short)(Value / 100);
-                                    v2 = Math.Abs((short)(Value % 100));
-                                    DT.Tables[name].Rows[a][b] = v1 + "." + v2.ToString("#00");
+                                    DT.Tables[name].Rows[a][b] = (Value / 100m).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
                                     break;
                                 case 3:
-                                    v1 = (short)(Value / 1000);
-                                    v2 = Math.Abs((short)(Value % 1000));
-                                    DT.Tables[name].Rows[a][b] = v1 + "." + v2.ToString("000");
+                                    DT.Tables[name].Rows[a][b] = (Value / 1000m).ToString("0.000", System.Globalization.CultureInfo.InvariantCulture);
                                     break;
                                 default:
                                     DT.Tables[name].Rows[a][b] = Value;

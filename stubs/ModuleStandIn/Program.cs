@@ -7,8 +7,8 @@
 // Mono's SerialPort needs stubs/ptyshim to open the pseudo terminal; stubs/run-module.sh builds
 // both and starts this program.
 //
-// mono ModuleStandIn.exe [--tcp 127.0.0.2:502] [--pty /tmp/ttyA80] [--id 1] [--model 0x1019]
-//     [--suffix S] [--firmware 0x10] [--baud 9600] [--parity N|O|E] [--stop 1|2] [--date 0xFFFF]
+// mono ModuleStandIn.exe [--tcp 127.0.0.2:502] [--pty /tmp/ttyA80] [--id 1] [--model 0x8019]
+//     [--suffix ""] [--firmware 0x10] [--baud 9600] [--parity N|O|E] [--stop 1|2] [--date 0xFFFF]
 //     [--verbose]
 using System;
 using System.Collections.Generic;
@@ -270,7 +270,7 @@ namespace ModuleStandIn
         {
             var opt = new Dictionary<string, string>
             {
-                ["--id"] = "1", ["--model"] = "0x1019", ["--suffix"] = "S", ["--firmware"] = "0x10",
+                ["--id"] = "1", ["--model"] = "0x8019", ["--suffix"] = "", ["--firmware"] = "0x10",
                 ["--baud"] = "9600", ["--parity"] = "N", ["--stop"] = "1", ["--date"] = "0xFFFF",
             };
             for (int i = 0; i < args.Length; i++)
@@ -281,7 +281,7 @@ namespace ModuleStandIn
             }
             ushort[] R = module.Regs;
             R[Module.REG_MODEL] = (ushort)Number(opt["--model"]);
-            R[Module.REG_SUFFIX] = opt["--suffix"][0];
+            R[Module.REG_SUFFIX] = opt["--suffix"] == "" ? '\0' : opt["--suffix"][0];
             R[Module.REG_FIRMWARE] = (ushort)Number(opt["--firmware"]);
             R[Module.REG_LINK_DATE] = (ushort)Number(opt["--date"]);
             R[Module.REG_ID] = R[Module.REG_TCP_ID] = (ushort)Number(opt["--id"]);

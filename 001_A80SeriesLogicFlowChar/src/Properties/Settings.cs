@@ -1,5 +1,7 @@
 using System.Configuration;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Smart_Utility")]
+
 namespace A80Series_LogicFlowChar.Properties
 {
     /// <summary>

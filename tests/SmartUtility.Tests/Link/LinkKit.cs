@@ -34,7 +34,7 @@ namespace SmartUtility.Tests
                 UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true,
             });
             string line = p.StandardOutput.ReadLine();
-            Assert.True(line != null && line.StartsWith("ModuleStandIn ready"), line + p.StandardError.ReadToEnd());
+            if (line == null || !line.StartsWith("ModuleStandIn ready")) Assert.Fail(line + p.StandardError.ReadToEnd());
             return p;
         }
 

@@ -15,8 +15,17 @@ namespace SmartUtility.Tests.Link
     [Collection("SmartUtility")]
     public class SearchTests
     {
+        // read_ModObvirex_Y_Model keeps each model it reads in <StartupPath>\<name>.bin.
+        static readonly string Bin = Path.Combine(Application.StartupPath, "1019S.bin");
+
         static Form1 EthernetOnly(string port, string station)
         {
+            // A model table that reads registers 210-213: model, suffix, firmware.
+            string lib = Path.Combine(Path.GetTempPath(), "SearchTestsModel");
+            Directory.CreateDirectory(Path.Combine(lib, "1019S"));
+            File.WriteAllText(Path.Combine(lib, "1019S", "1019S.txt"), "Address\tType\tCount\tName\tRequest\n40211\tWord\t4\tModel\t\n");
+            Form1.APPDefault = lib + Path.DirectorySeparatorChar;
+            File.Delete(Bin);
             Static("Class_File", "Write_Value_to_ConfigFile", Form1.LocalIPKey, "127.0.0.1");
             Assert.StartsWith("127.", Form1.Get_Search_LocalIP());   // never probe outside loopback
             var f = new Form1();
@@ -32,7 +41,6 @@ namespace SmartUtility.Tests.Link
         [Fact]
         public void Ethernet_search_lists_the_module_with_its_values()
         {
-            File.Delete(Path.Combine(Application.StartupPath, "1019S.bin"));
             using (Process m = StandIn("--tcp 127.0.0.2:15020 --id 3 --model 0x1019 --suffix S --firmware 0x1A5"))
             {
                 try
@@ -45,11 +53,38 @@ namespace SmartUtility.Tests.Link
                     Assert.Equal("(3) 1019", mod.SModel);
                     Assert.Equal("IP", mod.sParity);
                     Assert.Equal(0x1A5, mod.A4x01[212]);
-                    Assert.Equal(3, Form1.Get_Module_ID());
+                    Assert.False(mod.Init);
                     TreeNode group = Field<TreeView>(f, "treeView1").Nodes.Cast<TreeNode>().Single(n => n.Text == "127.0.0.2");
                     Assert.Equal("(3) 1019", group.Nodes[0].Text);
                 }
-                finally { m.Kill(); }
+                finally { m.Kill(); File.Delete(Bin); }
+            }
+        }
+
+        [Fact]
+        public void Serial_search_finds_the_module_at_its_station_and_baud_rate()
+        {
+            // Mono opens the stand-in's pseudo terminal only with stubs/ptyshim preloaded (README).
+            string pty = Path.Combine(Path.GetTempPath(), "SearchTestsPty");
+            using (Process m = StandIn("--pty " + pty + " --id 2 --model 0x1019 --baud 19200 --parity E"))
+            {
+                try
+                {
+                    Form1 f = EthernetOnly("15023", "0");
+                    Setting("Txt_Eth_Station_From", (byte)1);               // no Ethernet station
+                    Setting("Txt_Station_From", (byte)1);
+                    Setting("Txt_Station_To", (byte)2);
+                    f.BaudRate[5] = 19200;
+                    Click(f, "radSettings1_Click");                          // e,8,1
+                    f.GetType().GetField("ComPorts", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(f, new[] { pty });
+                    Click(f, "Toolbar_Search_Click");
+
+                    ModObvirex.Obvirex_Moduled mod = ModObvirex.Dic[pty].Single();
+                    Assert.Equal("(2) 1019", mod.SModel);
+                    Assert.Equal(19200, mod.iBaudrate);
+                    Assert.Equal("Even", mod.sParity);
+                }
+                finally { m.Kill(); Form1.port.ClosePort(); File.Delete(Bin); }
             }
         }
 
