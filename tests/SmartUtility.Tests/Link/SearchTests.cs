@@ -113,7 +113,7 @@ namespace SmartUtility.Tests.Link
         [Fact]
         public void An_exception_reply_fails_the_read()
         {
-            using (Process m = StandIn("--tcp 127.0.0.2:15022 --id 3"))
+            using (Process m = StandIn("--tcp 127.0.0.2:15022 --id 3 --model 0x1019"))
             {
                 try
                 {

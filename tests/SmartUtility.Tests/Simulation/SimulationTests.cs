@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -48,6 +49,32 @@ namespace SmartUtility.Tests.Simulation
                 Assert.Equal("12", f.AIO_Set.Tables["AI16"].Rows[0][1].ToString());
                 foreach (int row in new[] { 1, 4, 7, 10 })                         // degC as CDAB, ABCD, BADC, DCBA
                     Assert.Equal("12.5", f.AIO_Set.Tables["AI_Floating"].Rows[row][1].ToString());
+            }
+            finally
+            {
+                Click(f, "ToolBarSimulation_Click");
+                f.Dispose();
+            }
+        }
+
+        [Fact]
+        public void EachAIChannelKeepsTheRangeOfTheTypeItsAIOTypeRowGivesIt()
+        {
+            Form1 f = Start(0x8812);
+            DataTable types = ModObvirex.ReadFileTxt_to_DataTable_for_Ver("AIOType");
+            types.Rows[1][0] = (ushort)1;                                          // CH1: 0~20 mA, CH0 stays 4~20 mA
+            ModObvirex.UpdateTable_for_Ver(types, "AIOType", 2);
+            Click(f, "ToolBarSimulation_Click");
+            try
+            {
+                DataGridView g = Field<DataGridView>(f, "GridAI_SimValue");
+                foreach (int col in new[] { 0, 2 })
+                {
+                    g.Rows[0].Cells[col].Value = "2";
+                    Call(f, "GridAI_SimValue_CellEndEdit", g, new DataGridViewCellEventArgs(col, 0));
+                }
+                Assert.Equal(new object[] { "4.0", "2.0" }, new[] { g.Rows[0].Cells[0].Value, g.Rows[0].Cells[2].Value });
+                Assert.Equal(new ushort[] { 4, 2 }, ModObvirex.Y_Model.A4x01.Take(2));
             }
             finally
             {
