@@ -26,6 +26,9 @@ namespace SmartUtility.Tests.Pages
         public readonly System.Collections.Generic.List<string> Dialogs = new System.Collections.Generic.List<string>();
         readonly Process module;
         readonly Timer closer = new Timer { Interval = 200 };
+        readonly string lang, bin;
+        static readonly PropertyInfo LangSetting = typeof(Form1).Assembly.GetType("Smart_Utility.Properties.Settings").GetProperty("Lang");
+        static object Settings => LangSetting.DeclaringType.GetProperty("Default").GetValue(null);
         readonly string ip;
         readonly int port;
 
@@ -33,6 +36,9 @@ namespace SmartUtility.Tests.Pages
         {
             this.ip = ip;
             this.port = port;
+            // A module found is kept as <model>.bin beside the test host; a new one is read afresh.
+            bin = Path.Combine(Application.StartupPath, model.Substring(2) + ".bin");
+            File.Delete(bin);
             module = StandIn("--tcp " + ip + ":" + port + " --id " + id + " --model " + model);
             try
             {
@@ -43,6 +49,11 @@ namespace SmartUtility.Tests.Pages
                 Form1.APPDefault = Path.Combine(root, "Model") + "\\";
                 Form1.APPFile = Path.Combine(root, "txt") + "\\";
                 Static("Class_File", "Write_Value_to_ConfigFile", Form1.LocalIPKey, "127.0.0.1");
+                // The language files are read under Application.StartupPath, the test host's folder:
+                // the language name leads from there to this folder's Language\ (not saved).
+                lang = (string)LangSetting.GetValue(Settings);
+                Setting("Lang", string.Concat(Enumerable.Repeat("..\\", 20)) + Path.Combine(root, "Language", lang).TrimStart('/').Replace('/', '\\'));
+                ModObvirex.Dic.Clear();                            // the tree of an earlier window
                 F = new Form1();
                 F.Show();
                 closer.Tick += (s, e) =>
@@ -62,7 +73,9 @@ namespace SmartUtility.Tests.Pages
                 Setting("Txt_Eth_Station_To", id);
                 LinkKit.Click(F, "Toolbar_Search_Click");
                 TreeView tree = Field<TreeView>(F, "treeView1");
-                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == ip).Nodes[0];
+                TreeNode group = tree.Nodes.Cast<TreeNode>().FirstOrDefault(n => n.Text == ip);
+                Assert.True(group != null, "not found: " + Field<ToolStripStatusLabel>(F, "tSSLabel3").Text + " / " + string.Join(",", tree.Nodes.Cast<TreeNode>().Select(n => n.Text)));
+                tree.SelectedNode = group.Nodes[0];
                 Application.DoEvents();
                 Field<TextBox>(F, "Txt_Password").Text = password;
             }
@@ -72,9 +85,11 @@ namespace SmartUtility.Tests.Pages
         public void Dispose()
         {
             closer.Dispose();
+            if (lang != null) Setting("Lang", lang);
             StopModule();
             module.Dispose();
             F?.Dispose();
+            File.Delete(bin);
         }
 
         public void StopModule()
@@ -113,12 +128,15 @@ namespace SmartUtility.Tests.Pages
         {
             DataGridView g = C<DataGridView>(grid);
             DataGridViewCell c = col is string ? g.Rows[row].Cells[(string)col] : g.Rows[row].Cells[(int)col];
-            g.CurrentCell = c;
-            g.BeginEdit(true);
-            if (g.EditingControl is TextBox tb) tb.Text = Convert.ToString(value);
-            else if (g.EditingControl is ComboBox cb) cb.SelectedValue = value;
-            else { ((IDataGridViewEditingCell)c).EditingCellFormattedValue = value; g.NotifyCurrentCellDirty(true); }
-            g.EndEdit();
+            if (c is DataGridViewCheckBoxCell) c.Value = value;        // a click on the box
+            else
+            {
+                g.CurrentCell = c;
+                g.BeginEdit(true);
+                if (g.EditingControl is TextBox tb) tb.Text = Convert.ToString(value);
+                else ((ComboBox)g.EditingControl).SelectedValue = value;
+                g.EndEdit();
+            }
             ((CurrencyManager)g.BindingContext[g.DataSource, g.DataMember]).EndCurrentEdit();
             typeof(DataGridView).GetMethod("OnCellEndEdit", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(g, new object[] { new DataGridViewCellEventArgs(c.ColumnIndex, row) });

@@ -241,7 +241,7 @@ namespace SmartUtility.Tests.Pages
         {
             ModObvirex.RenewStruct();
             var t = new DataTable("AIx");
-            foreach (string c in new[] { "Hor", "Name", "w,0", "Unit,a" }) t.Columns.Add(c);
+            foreach (string c in new[] { "Hor", "Name", "uwtos,0", "Unit,a" }) t.Columns.Add(c);
             t.Rows.Add("Wx0001", "AI", "AI0,r,p,1", "mA");
             ModObvirex.Y_Model.YDataSet.Tables.Add(t);
             ModObvirex.Y_Model.A4x01[0] = unchecked((ushort)-5);
@@ -261,7 +261,7 @@ namespace SmartUtility.Tests.Pages
         {
             using (var k = new PagesKit("0x8019", "127.0.0.47", 15047, 1))
             {
-                Form1.CWrite16(2498, 4);                                  // past the module's memory
+                Form1.CWrite16(0, 124);                                   // more than a request may carry
                 Assert.Equal(1, Form1.flgUpdate);
 
                 k.Page("Misc");
