@@ -820,10 +820,9 @@ namespace Smart_Utility
                         MS[2] = ModObvirex.Y_Model.A4x01[301];
                         MS[3] = ModObvirex.Y_Model.A4x01[302];
                         MS[4] = ModObvirex.Y_Model.A4x01[303];
-                        // The node is fetched after the writes, so the read-back is sent to
-                        // whatever Get_Module_ID returns at this point rather than the address in
-                        // use before the update.
-                        byte node = Get_Module_ID();
+                        // The read-back goes to the address just written: Get_Module_ID still gives
+                        // the one in use before the update until UpdateData stores it.
+                        byte node = ModObvirex.Y_Model.Init ? (byte)0 : (byte)MS[0];
                         byte[] ByR = port.SendTxWithRx(Class_Modbus.RTU_03_Func(node, 299, 5));
                         // The read-back registers are zeroed before Move_A4x01 so a short or empty
                         // reply leaves zeros that fail the compare below, rather than the values

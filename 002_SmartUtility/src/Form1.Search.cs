@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Windows.Forms;
 using Smart_Utility.Properties;
@@ -22,11 +23,15 @@ namespace Smart_Utility
         private string[] ComPorts = new string[0];
 
         /// <summary>
-        /// The station the module is addressed at: 0 while the model is in Init mode, else register 299.
+        /// The station the module is addressed at: 0 while the model is in Init mode, else register 299
+        /// of the model's stored copy in the tree (the entry sharing its link table), which holds the
+        /// station the module answers at until UpdateData stores an ID written to it.
         /// </summary>
         public static byte Get_Module_ID()
         {
-            return ModObvirex.Y_Model.Init ? (byte)0 : (byte)ModObvirex.Y_Model.A4x01[299];
+            ushort id = ModObvirex.Dic.Values.SelectMany(l => l).Where(m => m.CList != null && m.CList == ModObvirex.Y_Model.CList)
+                .Select(m => m.A4x01[299]).DefaultIfEmpty(ModObvirex.Y_Model.A4x01[299]).First();
+            return ModObvirex.Y_Model.Init ? (byte)0 : (byte)id;
         }
 
         private void Toolbar_Search_Click(object sender, EventArgs e)

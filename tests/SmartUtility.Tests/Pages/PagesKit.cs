@@ -29,17 +29,18 @@ namespace SmartUtility.Tests.Pages
         readonly string lang, bin;
         static readonly PropertyInfo LangSetting = typeof(Form1).Assembly.GetType("Smart_Utility.Properties.Settings").GetProperty("Lang");
         static object Settings => LangSetting.DeclaringType.GetProperty("Default").GetValue(null);
-        readonly string ip;
+        readonly string ip, pty;
         readonly int port;
 
-        public PagesKit(string model, string ip, int port, byte id, string password = "1234")
+        public PagesKit(string model, string ip, int port, byte id, string password = "1234", string pty = null)
         {
             this.ip = ip;
+            this.pty = pty;
             this.port = port;
             // A module found is kept as <model>.bin beside the test host; a new one is read afresh.
             bin = Path.Combine(Application.StartupPath, model.Substring(2) + ".bin");
             File.Delete(bin);
-            module = StandIn("--tcp " + ip + ":" + port + " --id " + id + " --model " + model);
+            module = StandIn("--tcp " + ip + ":" + port + " --id " + id + " --model " + model + (pty == null ? "" : " --pty " + pty));
             try
             {
                 Write(211, 0);                                     // no suffix: the tables' model name
@@ -66,14 +67,21 @@ namespace SmartUtility.Tests.Pages
                 };
                 closer.Start();
                 F.BaudRate = new int[13];                          // no serial port is searched
+                if (pty != null)                                   // but the pty at 9600 n,8,1 instead of Ethernet
+                {
+                    F.BaudRate[0] = 9600;
+                    typeof(Form1).GetField("ComPorts", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(F, new[] { pty });
+                    Setting("Txt_Station_From", id);
+                    Setting("Txt_Station_To", id);
+                }
                 Field<TextBox>(F, "Txt_Eth_ServerIP").Text = ip.Split('.')[3];
                 Field<TextBox>(F, "Txt_Eth_ServerIP_To").Text = ip.Split('.')[3];
                 Field<TextBox>(F, "Txt_Eth_LocalPort").Text = port.ToString();
-                Setting("Txt_Eth_Station_From", id);
+                Setting("Txt_Eth_Station_From", pty == null ? id : (byte)(id + 1));
                 Setting("Txt_Eth_Station_To", id);
                 LinkKit.Click(F, "Toolbar_Search_Click");
                 TreeView tree = Field<TreeView>(F, "treeView1");
-                TreeNode group = tree.Nodes.Cast<TreeNode>().FirstOrDefault(n => n.Text == ip);
+                TreeNode group = tree.Nodes.Cast<TreeNode>().FirstOrDefault(n => n.Text == (pty ?? ip));
                 Assert.True(group != null, "not found: " + Field<ToolStripStatusLabel>(F, "tSSLabel3").Text + " / " + string.Join(",", tree.Nodes.Cast<TreeNode>().Select(n => n.Text)));
                 tree.SelectedNode = group.Nodes[0];
                 Application.DoEvents();
@@ -88,6 +96,8 @@ namespace SmartUtility.Tests.Pages
             if (lang != null) Setting("Lang", lang);
             StopModule();
             module.Dispose();
+            Form1.port.ClosePort();
+            if (pty != null) File.Delete(pty);
             F?.Dispose();
             File.Delete(bin);
         }

@@ -44,6 +44,27 @@ namespace SmartUtility.Tests.Pages
         }
 
         [Fact]
+        public void Serial_id_change_is_sent_to_the_old_station_and_then_follows_the_module()
+        {
+            string pty = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "PagesTestsPty");
+            using (var k = new PagesKit("0x8019", "127.0.0.48", 15048, 1, "1234", pty))
+            {
+                k.Click("cmdUp_Click");
+                k.Click("Btn_Modbus_Update_Click");
+                Assert.Equal(0, Form1.flgUpdate);
+                Assert.Equal(2, k.Read(299, 1)[0]);                       // over TCP: unit 511 stays
+
+                k.Write(311, 7);
+                k.Click("Toolbar_RefreshData_Click");                     // read at station 2
+                Assert.Equal(7, ModObvirex.Y_Model.A4x01[311]);
+                k.Page("Misc");
+                k.Edit("GridMisc", 0, 0, "2");
+                k.Click("Btn_Misc_Update_Click");
+                Assert.Equal(2, k.Read(310, 1)[0]);
+            }
+        }
+
+        [Fact]
         public void Table_pages_write_bits_words_and_text_and_restore_them()
         {
             using (var k = new PagesKit("0x8019", "127.0.0.42", 15042, 1))
@@ -129,11 +150,6 @@ namespace SmartUtility.Tests.Pages
                 k.Click("btnU20_Click");
                 Assert.Equal(22128, k.Read(230, 1)[0]);
                 Assert.Equal(60, k.Read(306, 1)[0]);                       // the sync time
-
-                k.Page("POAuO");
-                k.C<ComboBox>("cbo67_1").SelectedIndex = 1;
-                k.Click("btnU19_Click");
-                Assert.Equal(1, k.Read(66, 1)[0]);
             }
         }
 
@@ -172,6 +188,18 @@ namespace SmartUtility.Tests.Pages
                 k.Edit("GridMotorD2", 1, "Pulse", "1");
                 k.Click("cmdRestoreCh4_Click");
                 Assert.Equal("701", k.Cell("GridMotorD2", 1, "Pulse"));
+
+                k.Page("POAuO");
+                k.C<ComboBox>("cbo67_1").SelectedIndex = 1;
+                k.Click("btnU19_Click");
+                Assert.Equal(1, k.Read(66, 1)[0]);
+
+                k.Write(67, 1);                                           // AI0, low word first
+                k.Write(68, 2);
+                k.Click("Toolbar_RefreshData_Click");
+                k.F.Load2Tab();
+                k.Page("AI32");
+                Assert.Equal("131073", k.Cell("GridAI32", 0, 0));
             }
         }
 
