@@ -343,6 +343,7 @@ namespace Smart_Utility
                 ModObvirex.IOProg2PList ();
                 Tab_Flash ("IOM");
                 tabMain.SelectedTab.Refresh ();
+                GridIOPRG.Refresh ();
             }
 
             if (IOP_Var == null)
@@ -390,6 +391,7 @@ namespace Smart_Utility
                     tSSLabel3.Text = Class_Language.Multi_Language("ToolbarUpload3");
                 }
                 tabMain.SelectedTab.Refresh();
+                GridIOPRG.Refresh();
                 Set_Mouse_Show_Status_Default();
             }
         }
