@@ -357,14 +357,14 @@ namespace Smart_Utility
             {
                 // The Ethernet type reads its password from PWS and the serial type from PWC, both
                 // four registers.
-                if (modSub.GetTextBox(ref ModObvirex.Y_Model.A4x01, PWS, 4).Length == 0)
+                if (GetTextBox(PWS, 4).Length == 0)
                     Txt_Password.Text = "";
                 else
-                    Txt_Password.Text = modSub.GetTextBox(ref ModObvirex.Y_Model.A4x01, PWS, 4);
+                    Txt_Password.Text = GetTextBox(PWS, 4);
             }
             else//Serial Type
             {
-                Txt_Password.Text = modSub.GetTextBox(ref ModObvirex.Y_Model.A4x01, PWC, 4);
+                Txt_Password.Text = GetTextBox(PWC, 4);
             }
             Txt_CFSDO_Timeout.Text = ModObvirex.Y_Model.A4x01[ModObvirex.TimeoutCFS].ToString();
             Txt_CFSAO_Timeout.Text = ModObvirex.Y_Model.A4x01[ModObvirex.TimeoutCFS].ToString();

@@ -398,7 +398,7 @@ namespace Smart_Utility
             tSSLabel3.Text = Class_Language.Multi_Language("Read");
             for (int i = 0; i < 4; i++) ModObvirex.Y_Model.A4x01[PWC + i] = temp[i];
             // The text box is refilled from the restored registers, not from the data read back.
-            Txt_Password.Text = modSub.GetTextBox(ref ModObvirex.Y_Model.A4x01, PWC, 4);
+            Txt_Password.Text = GetTextBox(PWC, 4);
         }
 
         private void Btn_Misc_Update_Click(object sender, EventArgs e)
@@ -460,7 +460,7 @@ namespace Smart_Utility
             Tab_Flash("Astronomical");
             tSSLabel3.Text = Class_Language.Multi_Language("Read");
             for (int i = 0; i < 4; i++) ModObvirex.Y_Model.A4x01[PWC + i] = temp[i];
-            Txt_Password.Text = modSub.GetTextBox(ref ModObvirex.Y_Model.A4x01, PWC, 4);
+            Txt_Password.Text = GetTextBox(PWC, 4);
         }
 
         private void Btn_Astronomical_Update_Click(object sender, EventArgs e)

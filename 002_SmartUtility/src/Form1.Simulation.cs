@@ -23,13 +23,9 @@ namespace Smart_Utility
             {
                 _OnlineSimulation = true;
                 ToolBar_Simulation.Image = Image32.Images[1];
-                ushort[] types = new ushort[16];
-                ushort[] before = new ushort[16];
-                Array.Copy(ModObvirex.Y_Model.A4x01, 64, types, 0, 16);
-                for (int i = 0; i < 16; i++) before[i] = (ushort)(types[i] + 1);
                 if (AI_Sim_Channels(ModObvirex.Y_Model.A4x01[210]) > 0)
                 {
-                    SetData_to_AI_SimulationValue(ModObvirex.Y_Model.A4x01[210], types, new float[16], before, true);
+                    Change_AIType_Update_for_A4x01(ModObvirex.Y_Model.A4x01[210].ToString("X"));
                     if (!tabValue.Controls.Contains(AI_SimulationValue)) tabValue.Controls.Add(AI_SimulationValue);
                 }
                 ModObvirex.PList2IOProg();

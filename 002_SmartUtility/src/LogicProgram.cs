@@ -37,17 +37,10 @@ namespace LogicFlowChar
             {
                 IBlockShape[] blocks = new IBlockShape[128];
                 for (int i = 0; i < 128; i++) blocks[i] = Block(ioProg, i);
-                // The blocks' edge and time memories start empty.
-                foreach (int[] state in new[] { Elements.Counter_Enable, Elements.LSHIFT_Enable, Elements.RSHIFT_Enable,
-                    Elements.PLS_TriggerTemp, Elements.PLF_TriggerTemp, Elements.AmModbusTx_TriggerTemp, Elements.Timer_Caculator })
-                    Array.Clear(state, 0, state.Length);
-                Elements.Cumulative_Time_Temp = Environment.TickCount / 100;
+                LogicSimulator.StartRun();
                 while (!Stop_OnlineSimulation)
                 {
-                    // Whole 100 ms ticks since the last scan, for the timers.
-                    int now = Environment.TickCount / 100;
-                    Elements.Cumulative_Time_Base100ms = now - Elements.Cumulative_Time_Temp;
-                    Elements.Cumulative_Time_Temp = now;
+                    LogicSimulator.NextScan();
                     ImageIn(coils, regs);
                     Scan(ioProg, blocks);
                     ImageOut(coils, regs);

@@ -1014,7 +1014,7 @@ namespace Smart_Utility
                 Tx = Class_Modbus.ModRTU_CRC_Add(Class_ObvirexModbus.Make_50H_Code(ModuleID, (ushort)1));
                 Rx = Form1.port.SendTxWithRx(Tx);
             }
-            if (Rx == null || Rx.Length < Tx.Length) return false;
+            if (Rx == null) return false;
             for (int i = 0; i < Tx.Length; i++)
             {
                 if (Tx[i] != Rx[i]) return false;

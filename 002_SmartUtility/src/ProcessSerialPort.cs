@@ -606,14 +606,12 @@ namespace Smart_Utility
         /// <summary>
         /// Returns the port names sorted by their number, for example COM10, COM2, COM3 becomes
         /// COM2, COM3, COM10. The number is read from the fourth character on, for names of 4 to 6
-        /// characters. When any name is not a "COM" name (a device path), the names come back
-        /// unchanged.
+        /// characters. Names of any other length count as 0 and come back as "COM0". A non-numeric
+        /// suffix makes int.Parse throw.
         /// </summary>
         public string[] getAllSerialPortName()
         {
             string[] str = SerialPort.GetPortNames();
-            // Device paths such as /dev/ttyS0 are no "COM<n>" names: they are listed as they are.
-            if (Array.Exists(str, s => !s.StartsWith("COM"))) return str;
             int[] number = new int[str.Length];
             string[] data = new string[str.Length];
 

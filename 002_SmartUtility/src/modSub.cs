@@ -81,22 +81,6 @@ namespace Smart_Utility
         }
 
         /// <summary>
-        /// Keeps only space, digits and ASCII letters from iLoop registers starting at iAddr (the
-        /// same rule as Form1.GetTextBox, for any register array).
-        /// </summary>
-        public static string GetTextBox(ref ushort[] Ram, int iAddr, int iLoop)
-        {
-            string ssname = "";
-            for (int i = 0; i < iLoop; i++)
-            {
-                int t = Ram[iAddr + i];
-                if (t == 32 || (t >= 48 && t <= 57) || (t >= 65 && t <= 90) || (t >= 97 && t <= 122))
-                    ssname += ((char)t).ToString();
-            }
-            return ssname;
-        }
-
-        /// <summary>
         /// One UTF-16 character per register, up to the first zero register.
         /// </summary>
         public static string GetUnicodeToString(ref ushort[] Ram, int iAddr, int iLoop)

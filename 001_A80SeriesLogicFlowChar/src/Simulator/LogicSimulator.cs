@@ -21,24 +21,39 @@ namespace A80Series_LogicFlowChar.Simulator
         /// </summary>
         public static volatile bool _SimulatorEnd = false;
 
+        /// <summary>
+        /// The blocks' edge and time memories start empty, and the time base from now.
+        /// </summary>
+        public static void StartRun()
+        {
+            foreach (int[] state in new[] { Elements.Counter_Enable, Elements.LSHIFT_Enable, Elements.RSHIFT_Enable,
+                Elements.PLS_TriggerTemp, Elements.PLF_TriggerTemp, Elements.AmModbusTx_TriggerTemp, Elements.Timer_Caculator })
+                Array.Clear(state, 0, state.Length);
+            Elements.Cumulative_Time_Temp = Environment.TickCount / 100;
+        }
+
+        /// <summary>
+        /// Whole 100 ms ticks since the last scan, for the timers.
+        /// </summary>
+        public static void NextScan()
+        {
+            int now = Environment.TickCount / 100;
+            Elements.Cumulative_Time_Base100ms = now - Elements.Cumulative_Time_Temp;
+            Elements.Cumulative_Time_Temp = now;
+        }
+
         public static void RunLogicGate(List<IBlockShape> blocks, List<Line> lines, PictureBox pictureBox)
         {
             _SimulatorEnd = true;
             Elements.Logic_Run = true;
             try
             {
-                foreach (int[] state in new[] { Elements.Counter_Enable, Elements.LSHIFT_Enable, Elements.RSHIFT_Enable,
-                    Elements.PLS_TriggerTemp, Elements.PLF_TriggerTemp, Elements.AmModbusTx_TriggerTemp, Elements.Timer_Caculator })
-                    Array.Clear(state, 0, state.Length);
-                Elements.Cumulative_Time_Temp = Environment.TickCount / 100;
+                StartRun();
 
                 while (Elements.Logic_Run)
                 {
                     PinInOut.Logic_Gate_Index = 0;
-                    // Whole 100 ms ticks since the last scan, for the timers.
-                    int now = Environment.TickCount / 100;
-                    Elements.Cumulative_Time_Base100ms = now - Elements.Cumulative_Time_Temp;
-                    Elements.Cumulative_Time_Temp = now;
+                    NextScan();
 
                     blocks.Where(s => s.BlockIndex == ushort.MaxValue).ToList().ForEach(s => s.Method());
                     blocks.Where(s => s.BlockIndex != ushort.MaxValue).OrderBy(s => s.BlockIndex).ToList().ForEach(s => s.Method());

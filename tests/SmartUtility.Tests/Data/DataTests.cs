@@ -95,8 +95,11 @@ namespace SmartUtility.Tests
             Assert.Equal(new ushort[] { 68, 73, 48 }, ascii);
             Assert.Equal("DI0\0", modSub.Int16Array_ToStringToASCII(new ushort[] { 68, 73, 48, 0 }));
 
+            ModObvirex.RenewStruct();
             ushort[] pw = { (ushort)'a', 0, (ushort)'#', (ushort)'7' };
-            Assert.Equal("a7", modSub.GetTextBox(ref pw, 0, 4));
+            Array.Copy(pw, ModObvirex.Y_Model.A4x01, pw.Length);
+            using (Form1 f = new Form1())
+                Assert.Equal("a7", LinkKit.Call(f, "GetTextBox", 0, 4));   // the password box's rule
 
             modSub.Short2Byte(new ushort[] { 0x1234, 0xABCD });
             Assert.Equal(new byte[] { 0x34, 0x12, 0xCD, 0xAB }, modSub.Data);

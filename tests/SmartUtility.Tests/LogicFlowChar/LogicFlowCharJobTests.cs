@@ -8,6 +8,7 @@ using A80Series_LogicFlowChar.FunctionBlock.BasicLogic;
 using A80Series_LogicFlowChar.FunctionBlock.IO;
 using A80Series_LogicFlowChar.Interface;
 using Xunit;
+using static SmartUtility.Tests.LinkKit;
 using static SmartUtility.Tests.LogicFlowCharKit;
 
 namespace SmartUtility.Tests

@@ -1,12 +1,11 @@
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
-using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using A80Series_LogicFlowChar;
 using A80Series_LogicFlowChar.Common;
 using A80Series_LogicFlowChar.Model;
 using Xunit;
+using static SmartUtility.Tests.LinkKit;
 
 namespace SmartUtility.Tests
 {
@@ -18,8 +17,6 @@ namespace SmartUtility.Tests
     /// </summary>
     internal static class LogicFlowCharKit
     {
-        const BindingFlags BF = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
-
         // The form as Smart Utility opens it (Form1.2.2.cs): code array, edit flag, path, module.
         public static Form_LogicGateFlowChar Open(int[] code, string path = "NewFile", int module = 0x8019)
         {
@@ -31,17 +28,6 @@ namespace SmartUtility.Tests
             var c = new int[512];
             head.CopyTo(c, 0);
             return c;
-        }
-
-        public static object Call(object o, string name, params object[] a)
-        {
-            try { return o.GetType().GetMethod(name, BF).Invoke(o, a); }
-            catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
-        }
-
-        public static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BF).GetValue(o);
         }
 
         public static int[] GetCode(Form_LogicGateFlowChar f)

@@ -7,6 +7,7 @@ using A80Series_LogicFlowChar;
 using A80Series_LogicFlowChar.Common;
 using A80Series_LogicFlowChar.Interface;
 using Xunit;
+using static SmartUtility.Tests.LinkKit;
 using static SmartUtility.Tests.LogicFlowCharKit;
 
 namespace SmartUtility.Tests

@@ -8,6 +8,7 @@ using A80Series_LogicFlowChar.FunctionBlock.ElseFunction;
 using A80Series_LogicFlowChar.FunctionBlock.MathAndData;
 using A80Series_LogicFlowChar.Simulator;
 using Xunit;
+using static SmartUtility.Tests.LinkKit;
 using static SmartUtility.Tests.LogicFlowCharKit;
 
 namespace SmartUtility.Tests

@@ -35,10 +35,10 @@ namespace SmartUtility.Tests
             Console.WriteLine("pages " + string.Join(",", pages.TabPages.Cast<TabPage>().Select(p => p.Name)));
             if (args.Length == 1)
             {
-                Menu(form, "MenuItemCHS_Click");
+                LinkKit.Click(form, "MenuItemCHS_Click");
                 Console.WriteLine("menu " + ((MenuStrip)form.Controls.Find("MenuStrip1", true)[0]).Items[0].Text
                     + " label " + form.Controls.Find("lblBaudRate", true)[0].Text);
-                Menu(form, "MenuItemEng_Click");
+                LinkKit.Click(form, "MenuItemEng_Click");
             }
             if (args.Length == 2)
             {
@@ -48,12 +48,6 @@ namespace SmartUtility.Tests
             }
             form.Close();
             return 0;
-        }
-
-        static void Menu(Form1 form, string handler)
-        {
-            typeof(Form1).GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(form, new object[] { null, EventArgs.Empty });
         }
 
         static string Start(params string[] args)
