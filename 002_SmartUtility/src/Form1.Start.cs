@@ -78,6 +78,8 @@ namespace Smart_Utility
             else if (P_Node == "Favorite Group") E_C = 4;
             else E_C = 5;
             Load2View();
+            // The port or TCP client follows the selected module, not the last one a search probed.
+            Link_Module();
             PopNemuSelect();
         }
 

@@ -17,8 +17,8 @@ namespace SmartUtility.Tests.IOProgJobs
     internal static class IOProgKit
     {
         /// <summary>
-        /// The window with the model of the given tree node (a simulation model, or a module found
-        /// by the search at ip:port) selected and the I/O program page shown.
+        /// The window with the first model of the given tree node (a simulation model, or a module
+        /// found by the search of stations 0..id at ip:port) selected and the I/O program page shown.
         /// </summary>
         public static Form1 Open(string group, string ip = null, int port = 0, byte id = 0)
         {
@@ -42,7 +42,7 @@ namespace SmartUtility.Tests.IOProgJobs
                     Field<TextBox>(f, "Txt_Eth_ServerIP").Text = ip.Split('.')[3];
                     Field<TextBox>(f, "Txt_Eth_ServerIP_To").Text = ip.Split('.')[3];
                     Field<TextBox>(f, "Txt_Eth_LocalPort").Text = port.ToString();
-                    Setting("Txt_Eth_Station_From", id);
+                    Setting("Txt_Eth_Station_From", (byte)0);
                     Setting("Txt_Eth_Station_To", id);
                     Click(f, "Toolbar_Search_Click");
                 }
@@ -147,12 +147,26 @@ namespace SmartUtility.Tests.IOProgJobs
                 Form1 f = null;
                 try
                 {
-                    f = IOProgKit.Open("127.0.0.88", "127.0.0.88", 15088, 3);
+                    f = IOProgKit.Open("127.0.0.88", "127.0.0.88", 15088, 3);   // (*) 8812 selected
+                    TextBox password = Field<TextBox>(f, "Txt_Password");
+                    password.Text = "1234";                           // stored through the init node
+                    Click(f, "Btn_Modbus_Update_Click");
+                    TreeView tree = Field<TreeView>(f, "treeView1");
+                    tree.SelectedNode = tree.SelectedNode.Parent.Nodes[1];          // (3) 8812
+                    Click(f, "Toolbar_RefreshData_Click");
+                    Assert.True(password.Enabled);                     // a user can type there
+                    password.Text = "";
+                    password.Text = "1234";
+                    Assert.True(Field<ToolStripItem>(f, "Toolbar_Upload").Enabled);
                     IOProgKit.Steps(IOProgKit.And, IOProgKit.Out);
                     byte[] sent = ModObvirex.IOProg.Take(1024).ToArray();
                     Click(f, "ToolbarDownload_Click");
                     IOProgKit.Steps();
-                    Click(f, "ToolbarUpload_Click");                  // no password stored: no prompt
+                    IOProgKit.WithDialog(f, "ToolbarUpload_Click", d =>
+                    {
+                        d.Controls.OfType<TextBox>().Single().Text = "1234";
+                        IOProgKit.Press(d, "OK");
+                    });
                     Assert.Equal(sent, ModObvirex.IOProg.Take(1024));
                     Assert.Equal(IOProgKit.Out, ModObvirex.PList[1].PCode);
                 }
