@@ -341,6 +341,8 @@ namespace A80Series_LogicFlowChar
                 // pins.
                 FBlock.Remove(selectblock);
                 selectblock = null;
+                this.Text = formtitle_default + "     " + Common_Function.BeingEditFilePath + " ***";
+                Common_Function.BeingEditFlag = true;
                 Picturebox_Block.Invalidate();
             }
         }
@@ -378,6 +380,8 @@ namespace A80Series_LogicFlowChar
                     ++tempIndex;
                 }
                 selectline = null;
+                this.Text = formtitle_default + "     " + Common_Function.BeingEditFilePath + " ***";
+                Common_Function.BeingEditFlag = true;
             }
             Picturebox_Block.Invalidate();
         }

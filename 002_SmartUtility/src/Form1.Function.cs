@@ -198,6 +198,7 @@ namespace Smart_Utility
                 GridIOPRG.Update ();
                 GridIOM.Update ();
                 tabMain.SelectedTab.Refresh ();
+                GridIOPRG.Refresh ();
                 UseFiles_PathName = "";
                 sFileName = "NewFile";
                 this.Text = sTitle;
@@ -815,32 +816,23 @@ namespace Smart_Utility
                 ModObvirex.PList[rowIndex - 1] = ModObvirex.EditIOP;
 
                 //有接到，所有的 source 也往前一個
-                if (ModObvirex.PList[rowIndex - 1].PCode[0] == 0x80 && ModObvirex.PList[rowIndex - 1].PCode[1] != 0xff && ModObvirex.PList[rowIndex - 1].PCode[1] != 0)
-                {
-                    ModObvirex.PList.ForEach(s => {
-                        for (int i = 0; i < 8; i += 2)
-                        {
-                            if (s.PCode[i] == 0xa2 && s.PCode[i + 1] == rowIndex)
-                            {
-                                s.PCode[i + 1]--;
-                            }
-                        }
-                    });
-                }
+                bool movedUp = ModObvirex.PList[rowIndex - 1].PCode[0] == 0x80 && ModObvirex.PList[rowIndex - 1].PCode[1] != 0xff && ModObvirex.PList[rowIndex - 1].PCode[1] != 0;
                 // When the step moved down meets the test, references to rowIndex - 1 are changed
-                // to rowIndex.
-                if (ModObvirex.PList[rowIndex].PCode[0] == 0x80 && ModObvirex.PList[rowIndex].PCode[1] != 0xff && ModObvirex.PList[rowIndex].PCode[1] != 0)
-                {
-                    ModObvirex.PList.ForEach(s => {
-                        for (int i = 0; i < 8; i += 2)
+                // to rowIndex. Both moves are made in one pass, so no reference moves twice.
+                bool movedDown = ModObvirex.PList[rowIndex].PCode[0] == 0x80 && ModObvirex.PList[rowIndex].PCode[1] != 0xff && ModObvirex.PList[rowIndex].PCode[1] != 0;
+                ModObvirex.PList.ForEach(s => {
+                    for (int i = 0; i < 8; i += 2)
+                    {
+                        if (movedUp && s.PCode[i] == 0xa2 && s.PCode[i + 1] == rowIndex)
                         {
-                            if (s.PCode[i] == 0xa2 && s.PCode[i + 1] == rowIndex - 1)
-                            {
-                                s.PCode[i + 1]++;
-                            }
+                            s.PCode[i + 1]--;
                         }
-                    });
-                }
+                        else if (movedDown && s.PCode[i] == 0xa2 && s.PCode[i + 1] == rowIndex - 1)
+                        {
+                            s.PCode[i + 1]++;
+                        }
+                    }
+                });
 
                 bool temp = ModObvirex.Block_LogicGateUseArray[rowIndex];
                 ModObvirex.Block_LogicGateUseArray[rowIndex] = ModObvirex.Block_LogicGateUseArray[rowIndex - 1];
@@ -861,33 +853,23 @@ namespace Smart_Utility
                 ModObvirex.PList[rowIndex] = ModObvirex.EditIOP;
 
                 //有接到，所有的 source 也往後一個
-                if (ModObvirex.PList[rowIndex + 1].PCode[0] == 0x80 && ModObvirex.PList[rowIndex + 1].PCode[1] != 0xff && ModObvirex.PList[rowIndex + 1].PCode[1] != 0)
-                {
-                    ModObvirex.PList.ForEach(s => {
-                        for (int i = 0; i < 8; i += 2)
-                        {
-                            if (s.PCode[i] == 0xa2 && s.PCode[i + 1] == rowIndex)
-                            {
-                                s.PCode[i + 1]++;
-                            }
-                        }
-                    });
-                }
+                bool movedDown = ModObvirex.PList[rowIndex + 1].PCode[0] == 0x80 && ModObvirex.PList[rowIndex + 1].PCode[1] != 0xff && ModObvirex.PList[rowIndex + 1].PCode[1] != 0;
                 // The step now at rowIndex came from rowIndex + 1, so references to rowIndex + 1
-                // follow it up.
-                if (ModObvirex.PList[rowIndex].PCode[0] == 0x80 && ModObvirex.PList[rowIndex].PCode[1] != 0xff && ModObvirex.PList[rowIndex].PCode[1] != 0)
-                {
-                    ModObvirex.PList.ForEach(s => {
-                        for (int i = 0; i < 8; i += 2)
+                // follow it up, in the same pass, so no reference moves twice.
+                bool movedUp = ModObvirex.PList[rowIndex].PCode[0] == 0x80 && ModObvirex.PList[rowIndex].PCode[1] != 0xff && ModObvirex.PList[rowIndex].PCode[1] != 0;
+                ModObvirex.PList.ForEach(s => {
+                    for (int i = 0; i < 8; i += 2)
+                    {
+                        if (movedDown && s.PCode[i] == 0xa2 && s.PCode[i + 1] == rowIndex)
                         {
-                            if (s.PCode[i] == 0xa2 && s.PCode[i + 1] == rowIndex + 1)
-                            {
-                                s.PCode[i + 1]--;
-                            }
+                            s.PCode[i + 1]++;
                         }
-                    });
-
-                }
+                        else if (movedUp && s.PCode[i] == 0xa2 && s.PCode[i + 1] == rowIndex + 1)
+                        {
+                            s.PCode[i + 1]--;
+                        }
+                    }
+                });
 
                 // The usage flags are swapped with the rows so that each flag stays with its step.
                 bool temp = ModObvirex.Block_LogicGateUseArray[rowIndex + 1];

@@ -29,6 +29,7 @@ namespace Smart_Utility
                     if (!tabValue.Controls.Contains(AI_SimulationValue)) tabValue.Controls.Add(AI_SimulationValue);
                 }
                 ModObvirex.PList2IOProg();
+                A80Series_LogicFlowChar.Simulator.LogicSimulator.StartRun();
                 ModObvirex.OnlineSimulation_Start();
                 timer2.Enabled = true;
             }

@@ -15,6 +15,8 @@ namespace LogicFlowChar
     /// Runs a module's logic program (IOProg: 128 records of 8 bytes, function, argument and
     /// three (type, number) operands) on the PC against the module's coil and register image,
     /// one scan about every 100 ms, until Stop_OnlineSimulation is set; it then clears the flag.
+    /// The counters' and timers' memories are cleared by the simulation's start
+    /// (LogicSimulator.StartRun), not here, so a pause for an edit keeps them.
     /// Gates 0x80xx run through BasicLogicGate, the other functions through 001's blocks; record
     /// i writes gate output i. Each scan reads the image into Elements and writes back what the
     /// program drives. The image, 0-based:
@@ -27,17 +29,13 @@ namespace LogicFlowChar
     public static class LogicProgram
     {
         public static volatile bool Stop_OnlineSimulation = false;
-        private static int running = 0;
 
         public static void RunLogicGate(byte[] ioProg, ref byte[] coils, ref ushort[] regs)
         {
-            // A second start while a run goes on leaves that run alone.
-            if (Interlocked.Exchange(ref running, 1) == 1) return;
             try
             {
                 IBlockShape[] blocks = new IBlockShape[128];
                 for (int i = 0; i < 128; i++) blocks[i] = Block(ioProg, i);
-                LogicSimulator.StartRun();
                 while (!Stop_OnlineSimulation)
                 {
                     LogicSimulator.NextScan();
@@ -49,7 +47,6 @@ namespace LogicFlowChar
             }
             finally
             {
-                running = 0;
                 Stop_OnlineSimulation = false;
             }
         }

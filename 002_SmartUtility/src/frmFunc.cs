@@ -22,7 +22,7 @@ namespace ModObvirexLibrary
         private readonly int row;
         private readonly byte[] code;
         private ComboBox cboFunc = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
-        private NumericUpDown numIndex = new NumericUpDown { Maximum = 255 };
+        private NumericUpDown numIndex = new NumberBox { Maximum = 255 };
         private ComboBox[] cboType = new ComboBox[3];
         private NumericUpDown[] numOperand = new NumericUpDown[3];
 
@@ -54,7 +54,7 @@ namespace ModObvirexLibrary
                 int t = code[2 * n + 2] >= 0xA0 && code[2 * n + 2] <= 0xA5 ? code[2 * n + 2] - 0xA0 + 1 : 0;
                 if (t == 0 && code[2 * n + 2] != 0) cboType[n].Items.Add(step.GetPCode(n + 1));
                 cboType[n].SelectedIndex = t == 0 && code[2 * n + 2] != 0 ? Types.Length : t;
-                numOperand[n] = new NumericUpDown { Maximum = 255, Value = code[2 * n + 3] };
+                numOperand[n] = new NumberBox { Maximum = 255, Value = code[2 * n + 3] };
                 AddRow("Operand " + (n + 1).ToString(), cboType[n], numOperand[n], 45 + 35 * n);
             }
             cboFunc.SelectedIndexChanged += (s, e) => Show_Operands();
@@ -122,6 +122,20 @@ namespace ModObvirexLibrary
                     step.SetPCode(Types[cboType[n].SelectedIndex] + " " + numOperand[n].Value.ToString(), n + 1);
             }
             Array.Copy(code, ModObvirex.PList[row].PCode, code.Length);
+        }
+
+        /// <summary>
+        /// A number box whose typed text always counts as typed. Mono keeps the box's own last
+        /// change pending when it left the text as it was, and then takes the user's first edit
+        /// for it, so the box's Value would not follow what was typed.
+        /// </summary>
+        private class NumberBox : NumericUpDown
+        {
+            protected override void OnTextBoxTextChanged(object source, EventArgs e)
+            {
+                ChangingText = false;
+                base.OnTextBoxTextChanged(source, e);
+            }
         }
     }
 }

@@ -223,6 +223,8 @@ namespace SmartUtility.Tests.IOProgJobs
                 Action<bool> edit = ok => IOProgKit.WithDialog(f, () => Call(f, "GridIOPRG_CellDoubleClick", grid, new DataGridViewCellEventArgs(1, 2)), d =>
                 {
                     Field<ComboBox>(d, "cboFunc").SelectedItem = "NOT";
+                    Field<ComboBox[]>(d, "cboType")[0].SelectedItem = "DI";
+                    Field<NumericUpDown[]>(d, "numOperand")[0].Text = "300";   // typed, past the box's 255
                     IOProgKit.Press(d, ok ? "OK" : "Cancel");
                 });
                 edit(false);
@@ -230,8 +232,28 @@ namespace SmartUtility.Tests.IOProgJobs
                 Assert.Equal(0x00, ModObvirex.PList[2].PCode[1]);
                 Assert.DoesNotContain("*", f.Text);
                 edit(true);
-                Assert.Equal(0x80, ModObvirex.IOProg[2 * 8 + 1]);
+                Assert.Equal(new byte[] { 0x80, 0x80, 0xA0, 255 }, ModObvirex.IOProg.Skip(2 * 8).Take(4));
                 Assert.EndsWith("NewFile*", f.Text);
+            }
+        }
+
+        [Fact]
+        public void UpAndDownSwapTwoStepsAndTheReferencesToThem()
+        {
+            using (Form1 f = IOProgKit.Open("Simulation"))
+            {
+                byte[] or = { 0x80, 0x83, 0xA0, 0, 0xA0, 3, 0, 0 };                    // B6 OR I0 I3
+                Func<byte, byte[]> not = b => new byte[] { 0x80, 0x80, 0xA2, b, 0, 0, 0, 0 };
+                Func<byte, byte[]> m1 = b => new byte[] { 0x93, 1, 0xA2, b, 0, 0, 0, 0 };
+                IOProgKit.Steps();
+                Action<int, byte[][]> at = (row, steps) => { for (int i = 0; i < 3; i++) Array.Copy(steps[i], ModObvirex.PList[row + i].PCode, 8); };
+                at(6, new[] { or, not(6), m1(7) });                                    // B7 NOT B6, B8 M1 B7
+                f.rowIndex = 7;
+                Click(f, "tSMItemIOUp_Click");
+                Assert.Equal(new[] { not(7), or, m1(6) }, ModObvirex.PList.Skip(6).Take(3).Select(p => p.PCode));
+                f.rowIndex = 6;
+                Click(f, "tSMItemIODown_Click");
+                Assert.Equal(new[] { or, not(6), m1(7) }, ModObvirex.PList.Skip(6).Take(3).Select(p => p.PCode));
             }
         }
 

@@ -58,7 +58,9 @@ namespace SmartUtility.Tests
 
                 // Select the AND and press Delete: its lines go, DO loses its input, the slot frees.
                 Select(f, new System.Drawing.Point(and.X + 5, and.Y + 5));
+                Common_Function.BeingEditFlag = false;
                 Key(f, Keys.Delete);
+                Assert.True(Common_Function.BeingEditFlag);
                 Assert.Equal(2, f.FBlock.Count);
                 Assert.Empty(f.Lines);
                 Assert.Equal(Code(0x9200, 0, 0, 0, 0x80FF), GetCode(f));

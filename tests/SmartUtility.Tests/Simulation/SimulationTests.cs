@@ -58,6 +58,32 @@ namespace SmartUtility.Tests.Simulation
         }
 
         [Fact]
+        public void AHeldCounterInputCountsOnceThroughEditsOfOtherInputs()
+        {
+            Form1 f = Start(0x8019);
+            f.AIO_Set.Tables.Add(ModObvirex.ReadFileTxt_to_DataTable_for_Hor("M"));
+            Array.Copy(new byte[] { 0x90, 0, 0xA0, 3, 0, 0, 0, 0 }, ModObvirex.PList[0].PCode, 8);   // C0 counts DI3
+            ModObvirex.Y_Model.A4x01[528] = 100;
+            Click(f, "ToolBarSimulation_Click");
+            try
+            {
+                DataTable m = f.AIO_Set.Tables["M"];
+                foreach (int di in new[] { 3, 0, 1 })                              // DI3 held, then DI0, DI1
+                {
+                    m.Rows[0][di] = true;
+                    Call(f, "GridM_CellValueChanged", null, new DataGridViewCellEventArgs(di, 0));
+                    System.Threading.Thread.Sleep(300);
+                }
+                Assert.Equal(1, ModObvirex.Y_Model.A4x01[560]);
+            }
+            finally
+            {
+                Click(f, "ToolBarSimulation_Click");
+                f.Dispose();
+            }
+        }
+
+        [Fact]
         public void EachAIChannelKeepsTheRangeOfTheTypeItsAIOTypeRowGivesIt()
         {
             Form1 f = Start(0x8812);
