@@ -930,7 +930,6 @@ namespace Smart_Utility
                 Array.Copy(bb.A4x01, ModObvirex.Y_Model.A4x01, ModObvirex.Y_Model.A4x01.Length);
                 Array.Copy(bb.Tab, ModObvirex.Y_Model.Tab, ModObvirex.Y_Model.Tab.Length);
                 ModObvirex.Y_Model.Init = bb.Init;
-                ModObvirex.Y_Model.SModel = bb.SModel;
                 ModObvirex.Y_Model.Dinum = bb.Dinum;
                 ModObvirex.Y_Model.Donum = bb.Donum;
                 ModObvirex.Y_Model.Ainum = bb.Ainum;

@@ -191,10 +191,16 @@ namespace ModuleStandIn
         readonly Module module;
         readonly int master;
         public readonly string SlavePath;
+        // The line keeps the format the module started with: a written baud rate or stop bit takes
+        // effect at its next start. The program reads the settings back in the old format, then
+        // asks for a new search.
+        readonly int baud, stop;
 
         public PtyLine(Module m)
         {
             module = m;
+            baud = m.Regs[Module.REG_BAUD];
+            stop = m.Regs[Module.REG_STOP];
             master = posix_openpt(O_RDWR | O_NOCTTY);
             if (master < 0 || grantpt(master) != 0 || unlockpt(master) != 0)
                 throw new IOException("cannot make a pseudo terminal, errno " + Marshal.GetLastWin32Error());
@@ -214,9 +220,8 @@ namespace ModuleStandIn
             byte[] t = new byte[64];
             if (tcgetattr(master, t) != 0) return false;
             uint cflag = BitConverter.ToUInt32(t, 8);
-            int baud = module.Regs[Module.REG_BAUD];
-            if (baud >= SpeedCodes.Length || (cflag & CBAUD) != SpeedCodes[baud]) return false;
-            return (cflag & CSTOPB) == (module.Regs[Module.REG_STOP] == 1 ? CSTOPB : 0);
+            if ((cflag & CBAUD) != SpeedCodes[baud]) return false;
+            return (cflag & CSTOPB) == (stop == 1 ? CSTOPB : 0);
         }
 
         public void Run()

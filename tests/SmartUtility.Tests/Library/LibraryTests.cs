@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Smart_Utility;
 using Smart_Utility.BinDatabase;
+using SmartUtility.Tests.IOProgJobs;
 using Xunit;
 using static SmartUtility.Tests.LinkKit;
 
@@ -89,6 +90,36 @@ namespace SmartUtility.Tests.Library
             Form1 h = new Form1();
             h.OpenFavorite();
             Assert.Empty(ModObvirex.Dic[Form1.FavoriteGroup]);
+        }
+
+        [Fact]
+        public void Apply_puts_the_copied_settings_back_under_the_entrys_own_name()
+        {
+            Form1.FavoriteFile = Temp("Apply.bin");
+            using (Form1 f = IOProgKit.Open("Simulation"))
+            {
+                TreeView tree = Field<TreeView>(f, "treeView1");
+                TreeNode sim = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "Simulation");
+                Click(f, "AddFavorite_Click");                                // (0)8019
+                tree.SelectedNode = sim.Nodes.Cast<TreeNode>().Single(n => n.Text == "(0)8812");
+                Click(f, "AddFavorite_Click");
+                File.Delete(Path.Combine(Application.StartupPath, "temp.bin"));
+                TreeNode fav = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == Form1.FavoriteGroup);
+
+                tree.SelectedNode = fav.Nodes[0];
+                ModObvirex.Y_Model.A4x01[225] = 30;                               // CFS DO timeout
+                Click(f, "CopySetting_Click");
+                ModObvirex.Y_Model.A4x01[225] = 7;
+                Click(f, "ApplySetting_Click");
+                Assert.Equal(new[] { "(0)8019", "(0)8812" }, ModObvirex.Dic[Form1.FavoriteGroup].Select(m => m.SModel));
+                Assert.Equal(30, ModObvirex.Dic[Form1.FavoriteGroup][0].A4x01[225]);
+
+                tree.SelectedNode = fav.Nodes[1];                             // another model: refused
+                Click(f, "ApplySetting_Click");
+                Assert.Equal(Static("Class_Language", "Multi_Language", "ApplySetting2"), Field<ToolStripItem>(f, "tSSLabel3").Text);
+                Assert.NotEqual(30, ModObvirex.Dic[Form1.FavoriteGroup][1].A4x01[225]);
+            }
+            File.Delete(Form1.FavoriteFile);
         }
 
         [Fact]

@@ -106,12 +106,6 @@ namespace SmartUtility.Tests.Pages
                 k.Write(186, 9);
                 k.Click("Btn_RTCSetings_Restore_Click");
                 Assert.Equal("9", k.Cell("GridRTCSet", 4, 0));
-
-                k.Page("CFS3030");                                        // boxes
-                k.Type("txt65", "1a", "txt65_Leave");
-                k.C<ComboBox>("cbo66_1").SelectedIndex = 1;
-                k.Click("btnU18_Click");
-                Assert.Equal(new ushort[] { 0x1a, 1 }, k.Read(64, 2));
             }
         }
 
@@ -193,6 +187,12 @@ namespace SmartUtility.Tests.Pages
                 k.C<ComboBox>("cbo67_1").SelectedIndex = 1;
                 k.Click("btnU19_Click");
                 Assert.Equal(1, k.Read(66, 1)[0]);
+
+                k.Page("CFS3030");                                        // boxes
+                k.Type("txt65", "1a", "txt65_Leave");
+                k.C<ComboBox>("cbo66_1").SelectedIndex = 1;
+                k.Click("btnU18_Click");
+                Assert.Equal(new ushort[] { 0x1a, 1, 1 }, k.Read(64, 3));   // power-on output stays
 
                 k.Write(67, 1);                                           // AI0, low word first
                 k.Write(68, 2);
