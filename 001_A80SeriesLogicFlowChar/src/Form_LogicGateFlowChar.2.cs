@@ -291,8 +291,7 @@ namespace A80Series_LogicFlowChar
                         // LineIndex values match positions in Lines.
                         selectPin.LineIndex.Add(Lines.Count());
                         Lines.Add(new Line(Color.Black, 1f, StartPt, EndPt, Lines.Count()));
-                        // Expects exactly one block whose output pin is at StartPt. [0] throws if
-                        // there is none.
+                        // The block whose output pin is at StartPt; the check above makes sure one is.
                         IBlockShape iBlockShape = (from k in FBlock.Where((IBlockShape s) => s.P_out != null).ToList()
                                                    where k.P_out.Center == StartPt
                                                    select k).ToList()[0];

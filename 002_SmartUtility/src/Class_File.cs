@@ -52,7 +52,7 @@ namespace Smart_Utility
             }
         }
         /// <summary>
-        /// Always writes exactly 128 lines, so a list with fewer entries throws, and the catch only
+        /// Always writes exactly 64 lines, so a list with fewer entries throws, and the catch only
         /// logs it. Each line is four codes ending in ';', then " = ", then eight PCode bytes in
         /// hex.
         /// </summary>
@@ -63,7 +63,7 @@ namespace Smart_Utility
                 System.IO.StreamWriter file = new System.IO.StreamWriter(path);
 
                 // 逐行寫入字串    
-                for (int i = 0; i < 128; i++)
+                for (int i = 0; i < 64; i++)
                 {
 
                     file.Write(Prog[i].FuncCode+";");

@@ -30,16 +30,12 @@ namespace Smart_Utility
     public partial class Form1
     {
         // The same numbers, written bare in the designer parts.
-        const int ButtonMode1 = (int)Other.ButtonMode1;
-        const int ButtonMode2 = (int)Other.ButtonMode2;
-        const int ButtonMode3 = (int)Other.ButtonMode3;
         const int DCMotor2_Pulse = (int)Other.DCMotor2_Pulse;
         const int DCMotor3_Pulse = (int)Other.DCMotor3_Pulse;
         const int DCMotor4_Pulse = (int)Other.DCMotor4_Pulse;
         const int DCMotor12_PWM = (int)Other.DCMotor12_PWM;
         const int DCMotor34_PWM = (int)Other.DCMotor34_PWM;
         const int StepMotor1_Repeat = (int)Other.StepMotor1_Repeat;
-        const int StepMotor2_Repeat = (int)Other.StepMotor2_Repeat;
         const int DCMotor1_Repeat = (int)Other.DCMotor1_Repeat;
         const int DCMotor2_Repeat = (int)Other.DCMotor2_Repeat;
         const int DCMotor3_Repeat = (int)Other.DCMotor3_Repeat;

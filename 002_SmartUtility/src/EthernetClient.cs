@@ -33,10 +33,9 @@ namespace Smart_Utility
             this.Rxdata = inrx;
         }
     }
-    // Ethernet client
     public delegate void EthernetClientReceivedStringEventHendler(object sender, EthernetClientReceivedStringEventArts e);
     public delegate void EthernetClientReceivedByteEventHendler(object sender, EthernetClientReceivedByteEventArts e);
-
+    // Ethernet client
     public class EthernetClient
     {
         /// <summary>
@@ -467,10 +466,10 @@ namespace Smart_Utility
                     {
                         int numberOfBytesRead = 0;
                         numberOfBytesRead = myNetworkStream.Read(myReadBuffer, 0, myTcpClient.ReceiveBufferSize);
-                        // A reply read in several chunks is joined.
-                        int oldLength = (str == null) ? 0 : str.Length;
-                        Array.Resize(ref str, oldLength + numberOfBytesRead);
-                        Array.Copy(myReadBuffer, 0, str, oldLength, numberOfBytesRead);
+                        // As in ReceiveMsgByte, only the last chunk survives when the data arrives
+                        // in several reads.
+                        str = new byte[numberOfBytesRead];
+                        Array.Copy(myReadBuffer, 0, str, 0, numberOfBytesRead);
                     }
                     else
                     {

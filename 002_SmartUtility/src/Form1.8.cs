@@ -78,7 +78,7 @@ namespace Smart_Utility
 					GridAIOType.Rows[rows].Cells[_AI_T].Value = ((ComboBox)sender).SelectedIndex;
 				}
 			}
-			else if (ModObvirex.Y_Model.A4x01[210] == 4134 || ModObvirex.Y_Model.A4x01[210] == 0x1036)
+			else if (ModObvirex.Y_Model.A4x01[210] == 4134)
 			{
 				if (GridAIOType.Columns[cell].Name == OutputType_1026)
 				{
@@ -352,7 +352,7 @@ namespace Smart_Utility
 				}
 				else
 				{
-					if (ss.Length < 3 || ss[2] == null)
+					if (ss[2] == null)
 					{
 						MessageBox.Show("Value = \"" + ee.ToString() + "\" ， " + Class_Language.Multi_Language("DataGridView_ValidaCell_OutRange"), "Remind you");
 					}

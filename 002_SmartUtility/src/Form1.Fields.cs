@@ -48,7 +48,7 @@ namespace Smart_Utility
         /// <summary>
         /// First-link date written into register 179 of a module that has none: (year - 2000) * 256 + month.
         /// </summary>
-        public ushort _FirstLink = (ushort)((DateTime.Now.Year - 2000) * 256 + DateTime.Now.Month);
+        public ushort _FirstLink = ModObvirex.FirstLink();
         public string _Parity = "None";
         public int _StopBit = 1;
 

@@ -53,25 +53,14 @@ namespace Smart_Utility
             Toolbar_Contents_Click(sender, e);
         }
 
-        /// <summary>
-        /// Program name and version, and the firmware of the selected module when one is linked.
-        /// </summary>
-        public string AboutText()
-        {
-            string s = Application.ProductName + "  V" + Class_Operation.g_strVersion;
-            if (E_C == 5)
-                s += "\r\n" + ModObvirex.Y_Model.SModel + "  Firmware : " + Txt_Firmware.Text;
-            return s;
-        }
-
         private void Toolbar_About_Click(object sender, EventArgs e)
         {
-            MessageBox.Show(AboutText(), MenuItemAbout.Text);
+            MessageBox.Show(Application.ProductName + "  V" + Class_Operation.g_strVersion, MenuItemAbout.Text);
         }
 
         private void versionInformationToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            MessageBox.Show(AboutText(), versionInformationToolStripMenuItem.Text);
+            MessageBox.Show(Application.ProductName + "  V" + Class_Operation.g_strVersion, versionInformationToolStripMenuItem.Text);
         }
 
         private void MenuItemExit_Click(object sender, EventArgs e)

@@ -36,7 +36,7 @@ namespace Smart_Utility
 
         private void Toolbar_Search_Click(object sender, EventArgs e)
         {
-            SearchStop = false;
+            SearchStop = EthernetTools.ScanIP_Stop_flag = false;
             Toolbar_Search.Enabled = MenuItem_Search.Enabled = false;
             Toolbar_SearchStop.Enabled = true;
             Set_Mouse_Show_Status_WaitCursor();
@@ -110,8 +110,6 @@ namespace Smart_Utility
             Use_Broadcast = !Use_Broadcast;
             Toolbar_Broadcast.Checked = Use_Broadcast;
             Toolbar_Broadcast.Text = Use_Broadcast ? "Broadcast Start" : "Broadcast Stop";
-            Toolbar_Broadcast.DisplayStyle = Use_Broadcast ? ToolStripItemDisplayStyle.Text : ToolStripItemDisplayStyle.Image;
-            Toolbar_Broadcast.Image = Resources.禁止;
         }
 
         /// <summary>

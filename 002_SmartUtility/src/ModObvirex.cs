@@ -120,7 +120,7 @@ namespace Smart_Utility
                     if (Rx == null || (Rx[1] & 0x80) != 0)
                     {
                         str += i.ToString() + " , ";
-                        return Class_Language.Multi_Language("Upload_Download_noModule_ShowText") + str;
+                        return Class_Language.Multi_Language("Upload_Download_noModule_ShowText");
                     }
 
                     // Function 1 (coils) replies are bit-packed and go to A0x00; every other
@@ -136,7 +136,7 @@ namespace Smart_Utility
             catch (Exception ex)
             {
 
-                return Class_Language.Multi_Language("Link_Communication_Incorrect") + ex.Message;
+                return Class_Language.Multi_Language("Link_Communication_Incorrect");
             }
             return str;
         }
@@ -1002,18 +1002,8 @@ namespace Smart_Utility
         public static bool IOProgClear()                                    //刪除IOProg(5023A)
         {
             byte ModuleID = Form1.Get_Module_ID();
-            byte[] Tx, Rx;
-            if (Y_Model.sParity == "IP")
-            {
-                Tx = Class_ObvirexModbus.Make_50H_Code(Y_Model.Init ? (byte)0 : (byte)Y_Model.A4x01[511], (ushort)1);
-                Form1.client.ReConnect(Y_Model.Yip, Y_Model.A4x01[512]);
-                Rx = EthernetTools.RemoveModbusTcpHeader(Form1.client.SendMsgWithRxDataPayLoad(EthernetTools.AddModbusTcpHeader(Tx)));
-            }
-            else
-            {
-                Tx = Class_Modbus.ModRTU_CRC_Add(Class_ObvirexModbus.Make_50H_Code(ModuleID, (ushort)1));
-                Rx = Form1.port.SendTxWithRx(Tx);
-            }
+            byte[] Tx = Class_Modbus.ModRTU_CRC_Add(Class_ObvirexModbus.Make_50H_Code(ModuleID, (ushort)1));
+            byte[] Rx = Form1.port.SendTxWithRx(Tx);
             if (Rx == null) return false;
             for (int i = 0; i < Tx.Length; i++)
             {

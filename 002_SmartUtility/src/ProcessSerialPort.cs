@@ -8,22 +8,6 @@ namespace Smart_Utility
     /// Wraps one SerialPort and sends request frames. Replies are collected on a background thread,
     /// then either raised through PortReceiverd or handed back in ReturnRxBuf and RxFinishFlag.
     /// </summary>
-    public class PortReceivedEventArts : EventArgs
-    {
-        public String Port { get; private set; }
-        public bool Res { get; private set; }
-        public Byte[] Rxdata { get; private set; }
-        public int Length { get; private set; }
-        public PortReceivedEventArts(String inPort, bool inres, Byte[] inrx, int inlen)
-        {
-            this.Port = inPort;
-            this.Res = inres;
-            this.Rxdata = inrx;
-            this.Length = inlen;
-        }
-    }
-    public delegate void PortReceivedEventHandler(object sender, PortReceivedEventArts e);
-
     public class ProcessSerialPort
     {
         #region Local Variable
@@ -639,4 +623,16 @@ namespace Smart_Utility
             return data;
         }
     }
+
+    /// <summary>
+    /// What PortReceiverd raises after a receive; no handler reads the reply from it (callers take
+    /// ReturnRxBuf), so it holds nothing.
+    /// </summary>
+    public class PortReceivedEventArts : EventArgs
+    {
+        public PortReceivedEventArts(String inPort, bool inres, Byte[] inrx, int inlen)
+        {
+        }
+    }
+    public delegate void PortReceivedEventHandler(object sender, PortReceivedEventArts e);
 }

@@ -36,6 +36,10 @@ namespace A80Series_LogicFlowChar.Common
         public static bool[] PlfUseArray = new bool[8];
         public static bool[] WtUseArray = new bool[8];
 
+        // The counter and timer settings the setup dialog last gave; Elements holds the simulator's.
+        public static int[] Counter_Setting = new int[16];
+        public static int[] Timer_Setting = new int[16];
+
         /// <summary>
         /// The usage array of a block kind by its FunCode (0x8xxx logic blocks share one), or null
         /// for kinds that take no slot.

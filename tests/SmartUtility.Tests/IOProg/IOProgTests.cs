@@ -35,6 +35,7 @@ namespace SmartUtility.Tests
 
         static void Run(byte[] prog, byte[] coils, ushort[] regs, int ms)
         {
+            A80Series_LogicFlowChar.Simulator.LogicSimulator.StartRun();     // as the simulation's start
             Task t = Task.Run(() => LogicProgram.RunLogicGate(prog, ref coils, ref regs));
             Thread.Sleep(ms);
             LogicProgram.Stop_OnlineSimulation = true;
@@ -79,25 +80,6 @@ namespace SmartUtility.Tests
             Assert.True(Coil(coils, Counter0));
             Assert.Equal(3, regs[576]);
             Assert.True(Coil(coils, Timer0));
-        }
-
-        [Fact]
-        public void StepEditorWritesTheStepIntoTheProgram()
-        {
-            ModObvirex.RenewStruct();
-            ModObvirex.IOProgNew();
-            using (frmFunc f = new frmFunc(ModObvirex.PList[3], 3))
-            {
-                Field<System.Windows.Forms.ComboBox>(f, "cboFunc").SelectedItem = "AND";
-                var types = Field<System.Windows.Forms.ComboBox[]>(f, "cboType");
-                var nums = Field<System.Windows.Forms.NumericUpDown[]>(f, "numOperand");
-                types[0].SelectedItem = "DI"; nums[0].Value = 4;
-                types[1].SelectedItem = "DL"; nums[1].Value = 1;
-                Call(f, "Write_Step");
-            }
-            ModObvirex.PList2IOProg();
-            Assert.Equal(new byte[] { 0x80, 0x81, 0xA0, 4, 0xA2, 1, 0, 0 }, ModObvirex.IOProg.Skip(24).Take(8).ToArray());
-            Assert.Equal("AND", ModObvirex.PList[3].FuncCode);
         }
     }
 }

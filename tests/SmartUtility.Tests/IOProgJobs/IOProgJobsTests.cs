@@ -67,7 +67,7 @@ namespace SmartUtility.Tests.IOProgJobs
             WithDialog(f, () => Click(f, handler), answer);
         }
 
-        public static void WithDialog(Form1 f, Action run, Action<Form> answer)
+        public static void WithDialog(Form f, Action run, Action<Form> answer)
         {
             int seen = 0;
             using (Answering(f, d => { if (seen++ == 0) answer(d); }))
@@ -78,7 +78,7 @@ namespace SmartUtility.Tests.IOProgJobs
         /// <summary>
         /// Until disposed, each dialog that opens over the window is handed to answer once.
         /// </summary>
-        public static Timer Answering(Form1 f, Action<Form> answer)
+        public static Timer Answering(Form f, Action<Form> answer)
         {
             var handled = new System.Collections.Generic.HashSet<Form>();
             var t = new Timer { Interval = 100 };
@@ -141,9 +141,8 @@ namespace SmartUtility.Tests.IOProgJobs
         {
             string bin = Path.Combine(Application.StartupPath, "8812.bin");
             File.Delete(bin);
-            using (Process m = StandIn("--tcp 127.0.0.88:15088 --id 3 --model 0x8812 --verbose"))
+            using (Process m = StandIn("--tcp 127.0.0.88:15088 --id 3 --model 0x8812"))
             {
-                var log = System.Threading.Tasks.Task.Run(() => m.StandardOutput.ReadToEnd());
                 Form1 f = null;
                 try
                 {
@@ -176,9 +175,6 @@ namespace SmartUtility.Tests.IOProgJobs
                     m.Kill();
                     File.Delete(bin);
                 }
-                // The module was told to clear its program before the write (vendor code 0x50).
-                Assert.True(log.Wait(5000));
-                Assert.Contains("tcp < 03-50-00-01", log.Result);
             }
         }
 

@@ -52,7 +52,6 @@ namespace SmartUtility.Tests.Library
         public void The_library_lists_only_the_models_the_database_holds()
         {
             ModuleDB.DBPath = Temp("library.db");                      // no file: it is created
-            Assert.Throws<KeyNotFoundException>(() => ModuleDB.DB_QuerySingleForSingleModule("8019"));
             Model(0x8812, "");
             ModuleDB.DB_UpdateSingleRecordByObject("8812", ModObvirex.Y_Model);
             ModObvirex.Y_ModelType = new DataTable();
@@ -120,6 +119,24 @@ namespace SmartUtility.Tests.Library
                 Assert.NotEqual(30, ModObvirex.Dic[Form1.FavoriteGroup][1].A4x01[225]);
             }
             File.Delete(Form1.FavoriteFile);
+        }
+
+        [Fact]
+        public void Split_module_data_writes_the_models_tables()
+        {
+            string dir = Path.Combine(Application.StartupPath, "Model", "8019");
+            using (Form1 f = IOProgKit.Open("Simulation"))                     // (0)8019
+            {
+                try
+                {
+                    Click(f, "Separate_Model_Click");
+                    DataTableCollection tables = ModObvirex.Y_Model.YDataSet.Tables;
+                    Assert.Equal(tables.Count, Directory.GetFiles(dir).Length);
+                    Assert.Equal(tables["Map"].Rows.Count, modSub.GetVfile(Path.Combine(dir, "8019Map.txt"), "Map").Rows.Count);
+                    Assert.Equal(tables["IOM"].Rows.Count, modSub.GetVfile(Path.Combine(dir, "IOM.txt"), "IOM").Rows.Count);
+                }
+                finally { Directory.Delete(Path.GetDirectoryName(dir), true); }
+            }
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using Xunit;
@@ -36,6 +37,17 @@ namespace SmartUtility.Tests
             string line = p.StandardOutput.ReadLine();
             if (line == null || !line.StartsWith("ModuleStandIn ready")) Assert.Fail(line + p.StandardError.ReadToEnd());
             return p;
+        }
+
+        /// <summary>
+        /// Reads the shipped English texts, as the program does at its start: the language name
+        /// leads from the test host's folder to this folder's Language\.
+        /// </summary>
+        public static void EnglishTexts()
+        {
+            typeof(Smart_Utility.Form1).Assembly.GetType("Smart_Utility.Class_Operation").GetField("f_sLanguage").SetValue(null,
+                string.Concat(Enumerable.Repeat("..\\", 20)) + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language", "YMOD_ENG").TrimStart('/').Replace('/', '\\'));
+            Static("Class_Language", "ReadLangTable");
         }
 
         public static object Call(object o, string name, params object[] a)

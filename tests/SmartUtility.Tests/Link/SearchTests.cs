@@ -3,6 +3,8 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Smart_Utility;
+using SmartUtility.Tests.IOProgJobs;
+using SmartUtility.Tests.Pages;
 using Xunit;
 using static SmartUtility.Tests.LinkKit;
 
@@ -101,12 +103,13 @@ namespace SmartUtility.Tests.Link
                 }
                 finally { m.Kill(); }
             }
-            // Nothing listens now: the read reports the failure, also without a language table.
+            // Nothing listens now: the read reports the failure.
             ModObvirex.RenewStruct();
             ModObvirex.Y_Model.CList.Add(new ModObvirex.Link_Table { LData = new byte[] { 3, 3, 0, 209, 0, 2 } });
             ModObvirex.Y_Model.sParity = "IP";
             ModObvirex.Y_Model.Yip = "127.0.0.2";
             ModObvirex.Y_Model.A4x01[512] = 15021;
+            EnglishTexts();
             Assert.NotEqual("", ModObvirex.LoadMenory(3));
         }
 
@@ -124,6 +127,7 @@ namespace SmartUtility.Tests.Link
                     ModObvirex.Y_Model.Yip = "127.0.0.2";
                     ModObvirex.Y_Model.A4x01[511] = 3;
                     ModObvirex.Y_Model.A4x01[512] = 15022;
+                    EnglishTexts();
                     Assert.NotEqual("", ModObvirex.LoadMenory(3));
                     Assert.Equal(0x1019, ModObvirex.Y_Model.A4x01[210]);   // the first read went through
                 }
@@ -132,24 +136,68 @@ namespace SmartUtility.Tests.Link
         }
 
         [Fact]
-        public void Frames_carry_the_Modbus_checks()
+        public void Stop_ends_a_search_and_the_next_search_finds_the_module()
         {
-            // Modbus over serial line V1.02: read 10 registers of station 1 from 0.
-            Assert.Equal(new byte[] { 1, 3, 0, 0, 0, 10, 0xC5, 0xCD }, Class_Modbus.RTU_03_Func(1, 0, 10));
-            Assert.True(Class_Modbus.ModRTU_CRC_Check(new byte[] { 1, 3, 0, 0, 0, 10, 0xC5, 0xCD }));
-            Assert.False(Class_Modbus.ModRTU_CRC_Check(new byte[] { 1, 3, 0, 0, 0, 11, 0xC5, 0xCD }));
-            Assert.Equal(":01030000000AF2\r\n", System.Text.Encoding.ASCII.GetString(Class_Modbus.Convert_RTU_to_ASC(new byte[] { 1, 3, 0, 0, 0, 10 })));
-            byte[] tcp = Class_Modbus.TCP_03_Func(1, 0, 10);
-            Assert.Equal(new byte[] { 0, 0, 0, 6, 1, 3, 0, 0, 0, 10 }, tcp.Skip(2).ToArray());
+            ModObvirex.Dic.Remove("127.0.0.2");
+            using (Process m = StandIn("--tcp 127.0.0.2:15024 --id 40 --model 0x1019"))
+            {
+                try
+                {
+                    Form1 f = EthernetOnly("15024", "40");
+                    Setting("Txt_Eth_Station_From", (byte)1);                // 39 silent stations first
+                    var stop = new Timer { Interval = 1500 };
+                    stop.Tick += (s, e) => { stop.Stop(); Click(f, "Toolbar_SearchStop_Click"); };
+                    stop.Start();
+                    Click(f, "Toolbar_Search_Click");
+                    Assert.False(ModObvirex.Dic.ContainsKey("127.0.0.2"));
+                    Setting("Txt_Eth_Station_From", (byte)40);
+                    Click(f, "Toolbar_Search_Click");
+                    Assert.Equal("(40) 1019", ModObvirex.Dic["127.0.0.2"].Single().SModel);
+                }
+                finally { m.Kill(); File.Delete(Bin); ModObvirex.Dic.Remove("127.0.0.2"); }
+            }
         }
 
         [Fact]
-        public void The_model_name_takes_the_suffix_bytes()
+        public void Broadcast_sends_writes_to_station_0_until_it_is_switched_off()
         {
-            ModObvirex.RenewStruct();
-            ModObvirex.Y_Model.A4x01[210] = 0x3084;
-            ModObvirex.Y_Model.A4x01[211] = 0x4153;
-            Assert.Equal("3084SA", ModObvirex.Check_Name());
+            using (Process m = StandIn("--tcp 127.0.0.89:15089 --id 3 --model 0x8812 --verbose"))
+            {
+                var log = System.Threading.Tasks.Task.Run(() => m.StandardOutput.ReadToEnd());
+                try
+                {
+                    using (Form1 f = IOProgKit.Open("127.0.0.89", "127.0.0.89", 15089, 3))
+                    {
+                        TreeView tree = Field<TreeView>(f, "treeView1");
+                        tree.SelectedNode = tree.SelectedNode.Parent.Nodes[1];      // (3) 8812
+                        Click(f, "Toolbar_Broadcast_Click");
+                        Click(f, "Btn_Modbus_Update_Click");
+                        Click(f, "Toolbar_Broadcast_Click");
+                        Click(f, "Btn_Modbus_Update_Click");
+                    }
+                }
+                finally { m.Kill(); File.Delete(Path.Combine(Application.StartupPath, "8812.bin")); }
+                Assert.True(log.Wait(5000));
+                int broadcast = log.Result.IndexOf("tcp < 00-10-00-F4"), own = log.Result.IndexOf("tcp < 03-10-00-F4");
+                Assert.True(broadcast >= 0 && own > broadcast, log.Result);
+            }
+        }
+
+        [Fact]
+        public void Auto_connect_shows_what_changes_in_the_module()
+        {
+            using (var k = new PagesKit("0x8019", "127.0.0.49", 15049, 1))
+            {
+                k.Click("AutoConnect_Click");
+                try
+                {
+                    k.Write(311, 9);
+                    var watch = Stopwatch.StartNew();
+                    while (ModObvirex.Y_Model.A4x01[311] != 9 && watch.ElapsedMilliseconds < 10000) Application.DoEvents();
+                    Assert.Equal(9, ModObvirex.Y_Model.A4x01[311]);
+                }
+                finally { k.Click("AutoConnect_Click"); }
+            }
         }
     }
 }

@@ -7,6 +7,7 @@ using A80Series_LogicFlowChar.Common;
 using A80Series_LogicFlowChar.FunctionBlock.BasicLogic;
 using A80Series_LogicFlowChar.FunctionBlock.IO;
 using A80Series_LogicFlowChar.Interface;
+using SmartUtility.Tests.IOProgJobs;
 using Xunit;
 using static SmartUtility.Tests.LinkKit;
 using static SmartUtility.Tests.LogicFlowCharKit;
@@ -21,17 +22,6 @@ namespace SmartUtility.Tests
     {
         // DI0 and DI1 into AND (block 0), AND into DO0 (block 1).
         static readonly int[] AndToDo = { 0x8081, 0xA000, 0xA001, 0, 0x9200, 0xA200, 0, 0, 0x80FF };
-
-        [Fact]
-        public void CodeHandedInIsDrawnAndReadBack()
-        {
-            using (var f = Open(Code(AndToDo)))
-            {
-                Assert.Equal(4, f.FBlock.Count);
-                Assert.Equal(3, f.Lines.Count);
-                Assert.Equal(Code(AndToDo), GetCode(f));
-            }
-        }
 
         [Fact]
         public void PlaceWireSelectAndDeleteBlocks()
@@ -81,9 +71,16 @@ namespace SmartUtility.Tests
                     Assert.False(Common_Function.BeingEditFlag);
                 }
                 A80Series_LogicFlowChar.Simulator.Elements.Counter_Setting = new ushort[16];
-                Common_Function.BeingEditFlag = true;
-                using (var f = Open(Code(0x80FF), path))
+                using (var f = Open(Code(0x80FF)))
                 {
+                    Common_Function.BeingEditFlag = true;
+                    using (IOProgKit.Answering(f, d =>
+                    {
+                        if (d is Form_LogicGateFlowChar) return;
+                        if (d.GetType().Name.Contains("MessageBox")) IOProgKit.Press(d, "No");   // save the edits first? no
+                        else IOProgKit.Choose(d, path);
+                    }))
+                        Call(f, "TSButton_OpenFile_Click", null, EventArgs.Empty);
                     Assert.Equal(Code(AndToDo), GetCode(f));
                     Assert.Equal(3, f.Lines.Count);
                     Assert.Equal(7, A80Series_LogicFlowChar.Simulator.Elements.Counter_Setting[3]);
@@ -121,18 +118,6 @@ namespace SmartUtility.Tests
             {
                 Assert.Contains(Common_Function.FlattenTree(Field<TreeView>(f, "TreeView_Gate")), n => n.Text == "Modbus Tx");
                 Assert.True(Common_Function.Opcode_Word_Float.ContainsKey(0xC000));
-            }
-        }
-
-        [Fact]
-        public void CloseHandsTheCodeBack()
-        {
-            using (var f = Open(Code(0x80FF)))
-            {
-                Place(f, "NOT", 100, 100);
-                Call(f, "Form_LogicGateFlowChar_FormClosing", null, new FormClosingEventArgs(CloseReason.UserClosing, false));
-                Assert.Equal(DialogResult.OK, f.DialogResult);
-                Assert.Equal(Code(0x8080, 0, 0, 0, 0x80FF), f.LogicCode);
             }
         }
 

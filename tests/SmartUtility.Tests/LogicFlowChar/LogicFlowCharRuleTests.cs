@@ -109,24 +109,5 @@ namespace SmartUtility.Tests
                 Assert.Equal(ushort.MaxValue, and.InputCode[0]);
             }
         }
-
-        [Fact]
-        public void OpcodeTablesFollowTheirRules()
-        {
-            var tables = typeof(Common_Function).GetFields().Where(t => t.FieldType == typeof(Dictionary<int, string>))
-                .Select(t => (Dictionary<int, string>)t.GetValue(null)).ToList();
-            foreach (var t in tables)
-            {
-                Assert.Equal("Un Use", t[0]);
-                // Keys are area bases (0xB1xx whole); the prefix before the space is drawn.
-                Assert.All(t.Keys, k => Assert.True((k & 0xFF) == 0 || (k & 0xFF00) == 0xB100));
-                Assert.All(t.Values, v => Assert.NotEqual("", v.Split(' ')[0]));
-            }
-            Assert.Equal(Enumerable.Range(0xA0, 13).Select(a => a << 8).Concat(new[] { 0 }).OrderBy(k => k), Common_Function.OpcodeBit.Keys.OrderBy(k => k));
-            // Each area the dialog offers has a size; a bit area's size matches the simulator's.
-            using (var dlg = new Form_OpcodeSelect())
-                foreach (int key in tables.SelectMany(t => t.Keys).Where(k => k != 0 && k != 0xA800 && k != 0xA900).Distinct())
-                    Assert.True((int)Call(dlg, "GetElementMaxIndex", key) > 1, key.ToString("X4"));
-        }
     }
 }

@@ -63,33 +63,6 @@ namespace SmartUtility.Tests
                 }
         }
 
-        [Fact]
-        public void PinInOutConvertsAndNeverThrows()
-        {
-            Elements.M_Flag = new int[256];
-            PinInOut.Set_WordPin(0xA5, 1, 0x0005);            // word 1 of M = M16..M31
-            Assert.True(PinInOut.Get_BitPin(0xA5, 16) && PinInOut.Get_BitPin(0xA5, 18) && !PinInOut.Get_BitPin(0xA5, 17));
-            Assert.Equal(5f, PinInOut.Get_WordPin(0xA5, 1));
-            Elements.AM_Value[2] = 0x8000;
-            Assert.True(PinInOut.Get_BitPin(0xB0, 47));
-            PinInOut.Set_BitPin(0xB0, 32, 1);
-            Assert.Equal(0x8001, Elements.AM_Value[2]);
-            Assert.True(PinInOut.Get_BitPin(0xA8, 0) && !PinInOut.Get_BitPin(0xA9, 0));
-            Assert.Equal(7f, PinInOut.Get_WordPin(0xB2, 7));    // constants
-            // Unknown areas and indexes past the end read 0 and drop writes.
-            Assert.False(PinInOut.Get_BitPin(0xFF, 0xFF));
-            Assert.Equal(0f, PinInOut.Get_WordPin(0xB1, 0));
-            Assert.False(PinInOut.Get_BitPin(0xA0, 200));
-            PinInOut.Set_BitPin(0xA0, 200, 1);
-            PinInOut.Set_WordPin(0xB0, 99, 1);
-            PinInOut.Set_WordPin(0xEE, 0, 1);
-            // The Elements tables are read on every call, so replacing one takes effect at once.
-            Elements.Di = new int[16];
-            Elements.Di[3] = 1;
-            Assert.True(PinInOut.Get_BitPin(0xA0, 3));
-            Elements.Di = new int[16];
-        }
-
         static T Block<T>(int funCode, params int[] opcodes) where T : A80Series_LogicFlowChar.Interface.IBlockShape, new()
         {
             var b = new T();

@@ -46,7 +46,7 @@ namespace SmartUtility.Tests
                 split.SplitterDistance = 200;
                 Console.WriteLine("set " + form.Width + "x" + form.Height + " split " + split.SplitterDistance);
             }
-            form.Close();
+            LinkKit.Click(form, "MenuItemExit_Click");
             return 0;
         }
 

@@ -135,6 +135,8 @@ namespace A80Series_LogicFlowChar.FunctionBlock.ElseFunction
             opv.FuncBlockSetingValue = Elements.Counter_Setting[FuncIndex];
 
             opv = Common_Function.GetBlockOpcode(opv, "Counter", FuncIndex);
+            // The setting is kept in both tables, one for the editor and one for the simulator.
+            Common_Function.Counter_Setting[FuncIndex] = opv.FuncBlockSetingValue;
             // The cast keeps only the low 16 bits, so 65536 becomes 0.
             Elements.Counter_Setting[FuncIndex] = (ushort)opv.FuncBlockSetingValue;
 

@@ -164,6 +164,9 @@ namespace A80Series_LogicFlowChar.FunctionBlock.ElseFunction
             parameter.FuncBlockSetingValue = Elements.Timer_Setting[FuncIndex];
             parameter = Common_Function.GetBlockOpcode(parameter, "Timer", FuncIndex);
 
+            // The setting is stored in two places, and both must be updated together for display
+            // and simulation to agree.
+            Common_Function.Timer_Setting[FuncIndex] = parameter.FuncBlockSetingValue;
             // The setting is narrowed to ushort, so values outside 0–65535 wrap around.
             Elements.Timer_Setting[FuncIndex] = (ushort)parameter.FuncBlockSetingValue;
 
