@@ -94,6 +94,7 @@ namespace Smart_Utility
             if (E_C != 5) return;
             if (ModObvirex.Y_Model.sParity == "IP")
             {
+                port.ClosePort();
                 client.ReConnect(ModObvirex.Y_Model.Yip, ModObvirex.Y_Model.A4x01[512]);
                 return;
             }

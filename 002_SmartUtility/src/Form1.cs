@@ -876,7 +876,6 @@ namespace Smart_Utility
         private void Connect_Model()
         {
             var Task1Sub = new Task(new Action<object>(LinkMenory), (byte)0);
-            Link_Module();
 
             tSSLabel3.Text = ModObvirex.Y_Model.SModel + Class_Language.Multi_Language("Connect");
             this.Refresh();

@@ -18,9 +18,10 @@ namespace SmartUtility.Tests.IOProgJobs
     {
         /// <summary>
         /// The window with the first model of the given tree node (a simulation model, or a module
-        /// found by the search of stations 0..id at ip:port) selected and the I/O program page shown.
+        /// found by the search of stations 0..id at ip:port, and of station id on pty at 9600 baud when
+        /// given) selected and the I/O program page shown.
         /// </summary>
-        public static Form1 Open(string group, string ip = null, int port = 0, byte id = 0)
+        public static Form1 Open(string group, string ip = null, int port = 0, byte id = 0, string pty = null)
         {
             string root = AppDomain.CurrentDomain.BaseDirectory;
             Form1.APPDefault = Path.Combine(root, "Model") + "\\";
@@ -39,6 +40,13 @@ namespace SmartUtility.Tests.IOProgJobs
                 if (ip != null)
                 {
                     f.BaudRate = new int[13];                          // no serial port is searched
+                    if (pty != null)
+                    {
+                        f.BaudRate[0] = 9600;
+                        typeof(Form1).GetField("ComPorts", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(f, new[] { pty });
+                        Setting("Txt_Station_From", id);
+                        Setting("Txt_Station_To", id);
+                    }
                     Field<TextBox>(f, "Txt_Eth_ServerIP").Text = ip.Split('.')[3];
                     Field<TextBox>(f, "Txt_Eth_ServerIP_To").Text = ip.Split('.')[3];
                     Field<TextBox>(f, "Txt_Eth_LocalPort").Text = port.ToString();
@@ -141,24 +149,28 @@ namespace SmartUtility.Tests.IOProgJobs
         {
             string bin = Path.Combine(Application.StartupPath, "8812.bin");
             File.Delete(bin);
+            string pty = Path.Combine(Path.GetTempPath(), "IOProgJobsPty");
             using (Process m = StandIn("--tcp 127.0.0.88:15088 --id 3 --model 0x8812"))
+            using (Process serial = StandIn("--pty " + pty + " --id 3 --model 0x8812"))
             {
                 Form1 f = null;
                 try
                 {
-                    f = IOProgKit.Open("127.0.0.88", "127.0.0.88", 15088, 3);   // (*) 8812 selected
+                    f = IOProgKit.Open(pty, "127.0.0.88", 15088, 3, pty);              // (3) 8812 on the serial line
+                    IOProgKit.Steps(IOProgKit.And, IOProgKit.Out);
+                    byte[] sent = ModObvirex.IOProg.Take(1024).ToArray();
+                    Click(f, "ToolbarDownload_Click");
+                    TreeView tree = Field<TreeView>(f, "treeView1");
+                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "127.0.0.88").Nodes[0];   // (*) 8812
                     TextBox password = Field<TextBox>(f, "Txt_Password");
                     password.Text = "1234";                           // stored through the init node
                     Click(f, "Btn_Modbus_Update_Click");
-                    TreeView tree = Field<TreeView>(f, "treeView1");
                     tree.SelectedNode = tree.SelectedNode.Parent.Nodes[1];          // (3) 8812
                     Click(f, "Toolbar_RefreshData_Click");
                     Assert.True(password.Enabled);                     // a user can type there
                     password.Text = "";
                     password.Text = "1234";
                     Assert.True(Field<ToolStripItem>(f, "Toolbar_Upload").Enabled);
-                    IOProgKit.Steps(IOProgKit.And, IOProgKit.Out);
-                    byte[] sent = ModObvirex.IOProg.Take(1024).ToArray();
                     Click(f, "ToolbarDownload_Click");
                     IOProgKit.Steps();
                     IOProgKit.WithDialog(f, "ToolbarUpload_Click", d =>
@@ -168,11 +180,17 @@ namespace SmartUtility.Tests.IOProgJobs
                     });
                     Assert.Equal(sent, ModObvirex.IOProg.Take(1024));
                     Assert.Equal(IOProgKit.Out, ModObvirex.PList[1].PCode);
+                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == pty).Nodes[0];
+                    IOProgKit.Steps();
+                    Click(f, "ToolbarUpload_Click");                   // the password was given above
+                    Assert.Equal(sent, ModObvirex.IOProg.Take(1024));  // the Ethernet download left it
                 }
                 finally
                 {
                     f?.Dispose();
                     m.Kill();
+                    serial.Kill();
+                    Form1.port.ClosePort();
                     File.Delete(bin);
                 }
             }

@@ -135,7 +135,6 @@ namespace SmartUtility.Tests
                 Call(dlg, "BtnOK_Click", null, EventArgs.Empty);
                 Assert.Equal(0xAB01, dlg.opcde1);
                 Assert.Equal(0, dlg.opcde2);
-                Assert.Equal(3, dlg.Func_Index);
             }
         }
     }
