@@ -86,19 +86,18 @@ namespace Smart_Utility
         }
 
         /// <summary>
-        /// Points the TCP client, or the serial port with the module's own format, at the selected
-        /// module of a search (its node's parent is its port).
+        /// Closes the serial port, then points the TCP client, or the serial port with the module's own
+        /// format, at the selected module of a search (its node's parent is its port).
         /// </summary>
         private void Link_Module()
         {
             if (E_C != 5) return;
+            port.ClosePort();
             if (ModObvirex.Y_Model.sParity == "IP")
             {
-                port.ClosePort();
                 client.ReConnect(ModObvirex.Y_Model.Yip, ModObvirex.Y_Model.A4x01[512]);
                 return;
             }
-            port.ClosePort();
             port.SetPortName(P_Node);
             port.SetBaudRate(ModObvirex.Y_Model.iBaudrate);
             port.SetParity(ModObvirex.Y_Model.sParity);
