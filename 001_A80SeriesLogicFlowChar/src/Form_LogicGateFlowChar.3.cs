@@ -225,7 +225,11 @@ namespace A80Series_LogicFlowChar
                     });
                 }
                 else
-                    FBlock.Where(s => s.OpCode[0] == selectblock.OutputCode || s.OpCode[1] == selectblock.OutputCode  || s.OpCode[2] == selectblock.OutputCode).ToList().ForEach(k => k.OpCode[k.OpCode.FindIndex(a => a == selectblock.OutputCode)] = 0);
+                    FBlock.Where(s => s.OpCode[0] == selectblock.OutputCode || s.OpCode[1] == selectblock.OutputCode  || s.OpCode[2] == selectblock.OutputCode).ToList().ForEach(k =>
+                    {
+                        for (int i = 0; i < k.OpCode.Count; i++)
+                            if (k.OpCode[i] == selectblock.OutputCode) k.OpCode[i] = 0;
+                    });
 
                 //Delete Logic Code
                 FBlock.ForEach(s => s.OpCode.Where(k => (k & 0xff00) == 0xa200 && (k & 0xff) > selectblock.BlockIndex).ToList().ForEach(m => s.OpCode[s.OpCode.FindIndex(a => a == m)] -= 1));

@@ -108,6 +108,15 @@ namespace SmartUtility.Tests
                 Assert.Equal(new List<int> { 0, 0xA000, 0 }, and.OpCode);
                 Assert.Equal(ushort.MaxValue, and.InputCode[0]);
             }
+            // A NOT read by both inputs of an AND: both are cleared, so neither reads the AND
+            // that takes its number.
+            using (var f = Open(Code(0x8080, 0xA000, 0, 0, 0x8081, 0xA200, 0xA200, 0, 0x80FF)))
+            {
+                IBlockShape not = f.FBlock[0], and = f.FBlock[1];
+                Select(f, new Point(not.X + 5, not.Y + 5));
+                Key(f, Keys.Delete);
+                Assert.Equal(new List<int> { 0, 0, 0 }, and.OpCode);
+            }
         }
     }
 }
