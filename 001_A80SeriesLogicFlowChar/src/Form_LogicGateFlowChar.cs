@@ -240,8 +240,8 @@ namespace A80Series_LogicFlowChar
 
         /// <summary>
         /// Only this overload updates the shared opcode tables and the gate palette from the
-        /// firmware version. Unlike the other overloads, it never wires the analog input text box
-        /// handlers, never calls Setup_AIType_ByModuleName and never sets
+        /// firmware version. Like the other overloads, it wires the analog input text box
+        /// handlers, calls Setup_AIType_ByModuleName and sets
         /// Simulator.Elements.Module_Name.
         /// </summary>
         public Form_LogicGateFlowChar(int[] runLogicCode, bool edit_flag, string filePath, int moduleName, int ver)
@@ -254,24 +254,19 @@ namespace A80Series_LogicFlowChar
             selectPin = null;
             _onSimulator = false;
 
+            Simulator.Elements.Module_Name = moduleName;
+
+            splitContainer1.Panel2.Controls.OfType<TextBox>().ToList().ForEach(s => s.DoubleClick += TXT_DoubleClick);
+            splitContainer1.Panel2.Controls.OfType<TextBox>().ToList().ForEach(s => s.KeyPress += TXT_KeyDown);
+            splitContainer1.Panel2.Controls.OfType<TextBox>().ToList().ForEach(s => s.Leave += TXT_Leave);
+            splitContainer1.Panel2.Controls.OfType<TextBox>().ToList().ForEach(s => { s.ReadOnly = true; s.Text = "4"; s.TabStop = true; });
+
+            Setup_AIType_ByModuleName();
+
+            splitContainer1.Panel2.Controls.OfType<TextBox>().ToList().ForEach(s => Set_AI(s));
+
             Common_Function.BeingEditFlag = edit_flag;
             if (filePath == "NewFile") filePath = String.Empty;
-            // The chart is built here, before the opcode tables below are adjusted for the
-            // firmware version. Any lookup CodeToBlock or LoadBin makes into those tables
-            // therefore sees whatever state an earlier form left behind.
-            if (filePath == string.Empty || edit_flag)
-            {
-                LogicCode = runLogicCode;
-                CodeToBlock(LogicCode);
-            }
-            else
-            {
-                LoadBin(filePath);
-                ReCheckElementFlag();
-            }
-            Common_Function.BeingEditFilePath = filePath;
-            this.Text = formtitle_default + "     " + filePath;
-            if (Common_Function.BeingEditFlag) this.Text = this.Text + " ***";
             Common_Function.Firmware_Ver = ver;
 
             // Bit 0x0010 of the firmware version gates the Modbus Tx palette entry and the 0xC000
@@ -326,6 +321,21 @@ namespace A80Series_LogicFlowChar
                 }
 
             }
+            // The chart is built here, after the opcode tables above are adjusted for the
+            // firmware version.
+            if (filePath == string.Empty || edit_flag)
+            {
+                LogicCode = runLogicCode;
+                CodeToBlock(LogicCode);
+            }
+            else
+            {
+                LoadBin(filePath);
+                ReCheckElementFlag();
+            }
+            Common_Function.BeingEditFilePath = filePath;
+            this.Text = formtitle_default + "     " + filePath;
+            if (Common_Function.BeingEditFlag) this.Text = this.Text + " ***";
         }
         private void Form_LogicGateFlowChar_Load(object sender, EventArgs e)
         {
