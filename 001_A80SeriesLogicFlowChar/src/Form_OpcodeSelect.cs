@@ -196,14 +196,20 @@ namespace A80Series_LogicFlowChar
             // Other elements keep Func_Index unchanged.
             if(ChangedElement_MaxIndex.ContainsKey(Txt_FuncName.Text))
             {
-                Func_Index = Convert.ToInt32(Txt_FuncIndex.Text);
+                int funcIndex;
+                if (int.TryParse(Txt_FuncIndex.Text, out funcIndex)) Func_Index = funcIndex;
                 if ( Func_Index > ChangedElement_MaxIndex[Txt_FuncName.Text])
                 {
                     Func_Index = ChangedElement_MaxIndex[Txt_FuncName.Text];
                 }
             }
             // Determination logic timer set value
-            if (Txt_FuncName.Text == "Counter" || Txt_FuncName.Text == "Timer") setFuncValue = int.Parse(Txt_SetFuncValue.Text);
+            if (Txt_FuncName.Text == "Counter" || Txt_FuncName.Text == "Timer")
+            {
+                int funcValue;
+                if (!int.TryParse(Txt_SetFuncValue.Text, out funcValue)) return;
+                setFuncValue = funcValue;
+            }
 
 
             if (Txt_FuncName.Text != "WeeklyTimer")
@@ -212,6 +218,10 @@ namespace A80Series_LogicFlowChar
                 List<int> opcodeindex1 = Enumerable.Range(0, GetElementMaxIndex(((KeyValuePair<int, string>)Cmb_OpCode1.SelectedItem).Key)).ToList<int>();
                 List<int> opcodeindex2 = Enumerable.Range(0, GetElementMaxIndex(((KeyValuePair<int, string>)Cmb_OpCode2.SelectedItem).Key)).ToList<int>();
                 List<int> opcodeindex3 = Enumerable.Range(0, GetElementMaxIndex(((KeyValuePair<int, string>)Cmb_OpCode3.SelectedItem).Key)).ToList<int>();
+
+                int typedIndex;
+                if (!int.TryParse(Cmb_OPCode_Index1.Text, out typedIndex) || !int.TryParse(Cmb_OPCode_Index2.Text, out typedIndex)
+                    || !int.TryParse(Cmb_OPCode_Index3.Text, out typedIndex)) return;
 
                 // Index is greater than Max Index, Max Index is assigned
                 Cmb_OPCode_Index1.SelectedIndex = Convert.ToInt32(Cmb_OPCode_Index1.Text) <= opcodeindex1.Max() ? Convert.ToInt32(Cmb_OPCode_Index1.Text) : opcodeindex1.Max();
@@ -230,6 +240,10 @@ namespace A80Series_LogicFlowChar
                 List<int> opindex2 = Enumerable.Range(0, 60).ToList<int>();
                 List<int> opindex3 = Enumerable.Range(0, 24).ToList<int>();
                 List<int> opindex4 = Enumerable.Range(0, 60).ToList<int>();
+
+                int typedTime;
+                if (!int.TryParse(Cmb_OpCode1.Text, out typedTime) || !int.TryParse(Cmb_OPCode_Index1.Text, out typedTime)
+                    || !int.TryParse(Cmb_OpCode2.Text, out typedTime) || !int.TryParse(Cmb_OPCode_Index2.Text, out typedTime)) return;
 
                 // Hours are capped at 23 and minutes at 59 before packing.
                 Cmb_OpCode1.SelectedIndex = Convert.ToInt32(Cmb_OpCode1.Text) <= opindex1.Max() ? Convert.ToInt32(Cmb_OpCode1.Text) : opindex1.Max();

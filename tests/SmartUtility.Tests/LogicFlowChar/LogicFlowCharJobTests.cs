@@ -132,6 +132,11 @@ namespace SmartUtility.Tests
             };
             using (var dlg = new Form_OpcodeSelect("Q", 3, vm) { Func_Index = 3 })
             {
+                var index = Field<ComboBox>(dlg, "Cmb_OPCode_Index1");
+                index.Text = "";                                   // emptied: OK keeps the dialog open
+                Call(dlg, "BtnOK_Click", null, EventArgs.Empty);
+                Assert.Equal(DialogResult.None, dlg.DialogResult);
+                index.Text = "1";
                 Call(dlg, "BtnOK_Click", null, EventArgs.Empty);
                 Assert.Equal(0xAB01, dlg.opcde1);
                 Assert.Equal(0, dlg.opcde2);
