@@ -131,6 +131,13 @@ namespace SmartUtility.Tests
             tx.Method();
             Assert.False(tx.Output_Status);
             Elements.Di = new int[16];
+
+            using (var f = Open(Code(0x9C00, 0xB000, 0xB001, 0xB002, 0x80FF)))   // AO conversion
+            {
+                Elements.AM_Value[0] = 150; Elements.AM_Value[1] = 100; Elements.AM_Value[2] = 200;
+                f.FBlock[0].Method();
+                Assert.Equal(2000, Elements.AO_Conversion_Value[0]);   // halfway from the lower limit
+            }
         }
 
         static int[] Edges(string name)

@@ -82,7 +82,7 @@ namespace A80Series_LogicFlowChar.FunctionBlock.Analog
             float dataUpperLimit = PinInOut.Get_WordPin(OpCode[2] >> 8, OpCode[2] & 0xff);
             // The denominator is a float, so the division is floating point before the ushort
             // cast. For example, limits 0 and 100 with value 50 give 4000/100*50 = 2000.
-            ushort ad_value = (ushort)((float)(4000 / (dataUpperLimit - dataLowLimit)) * dataValue);
+            ushort ad_value = (ushort)((float)(4000 / (dataUpperLimit - dataLowLimit)) * (dataValue - dataLowLimit));
             Elements.AO_Conversion_Value[FuncIndex] = ad_value;
             // Sets the bit at the current Logic_Gate_Index in group 162, then advances the index,
             // so each executed block gets its own bit.
