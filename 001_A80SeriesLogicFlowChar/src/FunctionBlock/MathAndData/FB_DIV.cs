@@ -74,11 +74,12 @@ namespace A80Series_LogicFlowChar.FunctionBlock.MathAndData
 
                 reala = PinInOut.Get_WordPin(OpCode[0] >> 8, OpCode[0] & 0xFF);
                 realb = PinInOut.Get_WordPin(OpCode[1] >> 8, OpCode[1] & 0xFF);
-                // A zero divisor writes no quotient, clears the gate bit and returns before
-                // Output_Status is set, so it keeps its previous value.
+                // A zero divisor writes no quotient, clears the gate bit, sets Output_Status to
+                // false and returns.
                 if (realb == 0)
                 {
                     PinInOut.Set_BitPin(0xA2, PinInOut.Logic_Gate_Index++, 0);
+                    Output_Status = false;
                     return;
                 }
                 // The cast drops the fraction, so 7 / 2 stores 3.
