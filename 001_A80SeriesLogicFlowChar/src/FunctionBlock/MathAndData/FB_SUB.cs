@@ -85,9 +85,9 @@ namespace A80Series_LogicFlowChar.FunctionBlock.MathAndData
             {
                 value_in1 = PinInOut.Get_WordPin(OpCode[0] >> 8, OpCode[0] & 0xFF);
                 value_in2 = PinInOut.Get_WordPin(OpCode[1] >> 8, OpCode[1] & 0xFF);
-                // The difference is cast to ushort; 3 - 5 gives -2, and the float-to-ushort cast
-                // outside a checked context does not throw.
-                PinInOut.Set_WordPin(OpCode[2] >> 8, OpCode[2] & 0xFF, (ushort)(value_in1 - value_in2));
+                // The difference is cast to int and then to ushort; 3 - 5 gives -2, which wraps to
+                // 65534 outside a checked context.
+                PinInOut.Set_WordPin(OpCode[2] >> 8, OpCode[2] & 0xFF, (ushort)(int)(value_in1 - value_in2));
                 MethodResult = 1;
             }
 
