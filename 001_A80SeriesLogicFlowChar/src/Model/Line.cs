@@ -91,13 +91,13 @@ namespace A80Series_LogicFlowChar.Model
 
             for (int i = 0; i < Pts.Count() - 1; i++)
             {
-                // Skips segments whose bounding box does not contain the click. For axis-aligned
-                // segments this box is a line, so a click counts only when it lies exactly on the
-                // segment's x or y.
-                if (Pt.X < Pts[i].X && Pt.X < Pts[i + 1].X ||
-                    Pt.X > Pts[i].X && Pt.X > Pts[i + 1].X ||
-                    Pt.Y < Pts[i].Y && Pt.Y < Pts[i + 1].Y ||
-                    Pt.Y > Pts[i].Y && Pt.Y > Pts[i + 1].Y)
+                // Skips segments whose bounding box, widened by half the pen width, does not
+                // contain the click.
+                float tol = Linewidth / 2;
+                if (Pt.X < Pts[i].X - tol && Pt.X < Pts[i + 1].X - tol ||
+                    Pt.X > Pts[i].X + tol && Pt.X > Pts[i + 1].X + tol ||
+                    Pt.Y < Pts[i].Y - tol && Pt.Y < Pts[i + 1].Y - tol ||
+                    Pt.Y > Pts[i].Y + tol && Pt.Y > Pts[i + 1].Y + tol)
                 {
                     continue;
                 }
