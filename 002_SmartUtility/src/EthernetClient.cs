@@ -313,9 +313,9 @@ namespace Smart_Utility
         {
             bool res = false;
             Byte[] receiveBytes = ReceiveMsgByte();
-            // ReceiveMsgByte returns null if the stream cannot read, and this line then throws
-            // NullReferenceException; the threaded variant checks for null first.
-            if (receiveBytes.Length > 0)
+            // ReceiveMsgByte returns null if the stream cannot read or the link was lost; the event
+            // is then raised with res false, whereas the threaded variant raises none.
+            if (receiveBytes != null && receiveBytes.Length > 0)
                 res = true;
             // trigger event
             if (EthernetClientRxByte != null)
@@ -328,6 +328,7 @@ namespace Smart_Utility
         private string ReceiveMsgString()
         {
             string ReceiveData = string.Empty;
+            int headerLeft = 6;   // Modbus TCP header bytes still to skip
             Byte[] myReadBuffer = new byte[myTcpClient.ReceiveBufferSize];
             NetworkStream myNetworkStream = myTcpClient.GetStream();
             myNetworkStream.ReadTimeout = 100;  // NetworkStream keeps wating for incoming data
@@ -342,11 +343,13 @@ namespace Smart_Utility
                     {
                         int numberOfBytesRead = 0;
                         numberOfBytesRead = myNetworkStream.Read(myReadBuffer, 0, myTcpClient.ReceiveBufferSize);
-                        // Max keeps the length at zero for a short read, so a chunk under six
-                        // bytes adds nothing instead of making Array.Copy throw.
-                        int payloadLength = Math.Max(numberOfBytesRead - 6, 0);
+                        // The header is skipped once across chunks; Min keeps a short read from
+                        // making Array.Copy throw.
+                        int skip = Math.Min(headerLeft, numberOfBytesRead);
+                        headerLeft -= skip;
+                        int payloadLength = numberOfBytesRead - skip;
                         byte[] tmp = new byte[payloadLength];
-                        Array.Copy(myReadBuffer, 6, tmp, 0, payloadLength);
+                        Array.Copy(myReadBuffer, skip, tmp, 0, payloadLength);
                         for (int i = 0; i < payloadLength; i++)
                         {
                             // Repeated string concatenation costs grow with the square of the
@@ -410,6 +413,7 @@ namespace Smart_Utility
         /// <returns></returns>
         private byte[] ReceiveMsgByte()
         {
+            int headerLeft = 6;   // Modbus TCP header bytes still to skip
             Byte[] myReadBuffer = new Byte[myTcpClient.ReceiveBufferSize];
             NetworkStream myNetworkStream = myTcpClient.GetStream();
             myNetworkStream.ReadTimeout = 100;  // NetworkStream keeps wating for incoming data
@@ -425,11 +429,14 @@ namespace Smart_Utility
                     {
                         int numberOfBytesRead = 0;
                         numberOfBytesRead = myNetworkStream.Read(myReadBuffer, 0, myTcpClient.ReceiveBufferSize);
-                        int payloadLength = Math.Max(numberOfBytesRead - 6, 0);
-                        // Overwritten on each pass, so when the reply is read in several chunks
-                        // only the last chunk's payload is returned.
-                        str = new byte[payloadLength];
-                        Array.Copy(myReadBuffer, 6, str, 0, payloadLength);
+                        int skip = Math.Min(headerLeft, numberOfBytesRead);
+                        headerLeft -= skip;
+                        int payloadLength = numberOfBytesRead - skip;
+                        // Each chunk's payload is appended, so a reply read in several chunks
+                        // is returned whole.
+                        int offset = str == null ? 0 : str.Length;
+                        Array.Resize(ref str, offset + payloadLength);
+                        Array.Copy(myReadBuffer, skip, str, offset, payloadLength);
                     }
                     else
                     {
@@ -466,10 +473,11 @@ namespace Smart_Utility
                     {
                         int numberOfBytesRead = 0;
                         numberOfBytesRead = myNetworkStream.Read(myReadBuffer, 0, myTcpClient.ReceiveBufferSize);
-                        // As in ReceiveMsgByte, only the last chunk survives when the data arrives
-                        // in several reads.
-                        str = new byte[numberOfBytesRead];
-                        Array.Copy(myReadBuffer, 0, str, 0, numberOfBytesRead);
+                        // As in ReceiveMsgByte, each chunk is appended, so data arriving in
+                        // several reads is returned whole.
+                        int offset = str == null ? 0 : str.Length;
+                        Array.Resize(ref str, offset + numberOfBytesRead);
+                        Array.Copy(myReadBuffer, 0, str, offset, numberOfBytesRead);
                     }
                     else
                     {
