@@ -456,10 +456,12 @@ namespace Smart_Utility
         {
             try
             {
-                FileStream ModFile = new FileStream(Application.StartupPath + @"\" + str + ".bin", FileMode.Open);
-                System.Runtime.Serialization.Formatters.Binary.BinaryFormatter b = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                ModObvirex.Y_Model = (ModObvirex.Obvirex_Moduled)b.Deserialize(ModFile);
-                ModFile.Close();
+                using (FileStream ModFile = new FileStream(Application.StartupPath + @"\" + str + ".bin", FileMode.Open))
+                {
+                    System.Runtime.Serialization.Formatters.Binary.BinaryFormatter b = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                    ModObvirex.Y_Model = (ModObvirex.Obvirex_Moduled)b.Deserialize(ModFile);
+                    ModFile.Close();
+                }
 
                 tSSLabel3.Text = tSSLabel3.Text + Class_Language.Multi_Language("SCOM2") + str + Class_Language.Multi_Language("SCOM3");
                 if (id != 0)
