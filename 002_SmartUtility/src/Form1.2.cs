@@ -922,14 +922,28 @@ namespace Smart_Utility
 
         private void txt66_Leave(object sender, EventArgs e)
         {
-            // Txt fields here are parsed as hexadecimal; invalid text throws from the Leave
-            // handler as there is no catch.
-            ModObvirex.Y_Model.A4x01[65] = Convert.ToUInt16(txt66.Text, 16);
+            // Txt fields here are parsed as hexadecimal; invalid text puts the stored value back
+            // into the box.
+            try
+            {
+                ModObvirex.Y_Model.A4x01[65] = Convert.ToUInt16(txt66.Text, 16);
+            }
+            catch (Exception)
+            {
+                txt66.Text = ModObvirex.Y_Model.A4x01[65].ToString("x");
+            }
         }
 
         private void txt65_Leave(object sender, EventArgs e)
         {
-            ModObvirex.Y_Model.A4x01[64] = Convert.ToUInt16(txt65.Text, 16);
+            try
+            {
+                ModObvirex.Y_Model.A4x01[64] = Convert.ToUInt16(txt65.Text, 16);
+            }
+            catch (Exception)
+            {
+                txt65.Text = ModObvirex.Y_Model.A4x01[64].ToString("x");
+            }
         }
 
         private void cbo67_1_SelectedIndexChanged(object sender, EventArgs e)
@@ -939,7 +953,14 @@ namespace Smart_Utility
 
         private void txt67_Leave(object sender, EventArgs e)
         {
-            ModObvirex.Y_Model.A4x01[66] = Convert.ToUInt16(txt67.Text, 16);
+            try
+            {
+                ModObvirex.Y_Model.A4x01[66] = Convert.ToUInt16(txt67.Text, 16);
+            }
+            catch (Exception)
+            {
+                txt67.Text = ModObvirex.Y_Model.A4x01[66].ToString("x");
+            }
         }
         #endregion
         #region AIO Type Setings 
@@ -950,8 +971,15 @@ namespace Smart_Utility
 
         private void txt307_Leave(object sender, EventArgs e)
         {
-            // Parsed as decimal with no catch; empty or non-numeric text throws.
-            ModObvirex.Y_Model.A4x01[306] = Convert.ToUInt16(txt307.Text);
+            // Parsed as decimal; empty or non-numeric text puts the stored value back into the box.
+            try
+            {
+                ModObvirex.Y_Model.A4x01[306] = Convert.ToUInt16(txt307.Text);
+            }
+            catch (Exception)
+            {
+                txt307.Text = ModObvirex.Y_Model.A4x01[306].ToString();
+            }
         }
         #endregion
     }

@@ -193,6 +193,8 @@ namespace SmartUtility.Tests.Pages
                 k.C<ComboBox>("cbo66_1").SelectedIndex = 1;
                 k.Click("btnU18_Click");
                 Assert.Equal(new ushort[] { 0x1a, 1, 1 }, k.Read(64, 3));   // power-on output stays
+                k.Type("txt65", "zz", "txt65_Leave");                     // no hex: the value stays
+                Assert.Equal("1a", k.C<TextBox>("txt65").Text);
 
                 k.Write(67, 1);                                           // AI0, low word first
                 k.Write(68, 2);
