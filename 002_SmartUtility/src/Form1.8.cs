@@ -180,6 +180,12 @@ namespace Smart_Utility
 								if (vv > Convert.ToInt64(ss[4]) || vv < Convert.ToInt64(ss[3]))
 								{
 									DB.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = Class_Language.Multi_Language("DataGridView_ValidaCell_OutRange");
+									if (flgnet)
+									{
+										AutoConnect.Checked = true;
+										L_Node = S_Node;
+										Connect_Model();
+									}
 									return;
 								}
 							}
@@ -195,6 +201,12 @@ namespace Smart_Utility
 								if (vv > Convert.ToUInt64(ss[4]) || vv < Convert.ToUInt64(ss[3]))
 								{
 									DB.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = Class_Language.Multi_Language("DataGridView_ValidaCell_OutRange");
+									if (flgnet)
+									{
+										AutoConnect.Checked = true;
+										L_Node = S_Node;
+										Connect_Model();
+									}
 									return;
 								}
 							}

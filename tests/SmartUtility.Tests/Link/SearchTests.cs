@@ -186,11 +186,15 @@ namespace SmartUtility.Tests.Link
         [Fact]
         public void Auto_connect_shows_what_changes_in_the_module()
         {
-            using (var k = new PagesKit("0x8019", "127.0.0.49", 15049, 1))
+            Setting("AutoConnect", false);                                  // off, as an earlier run may have saved it
+            using (var k = new PagesKit("0x8812", "127.0.0.49", 15049, 1))
             {
                 k.Click("AutoConnect_Click");
                 try
                 {
+                    k.Page("AO16");
+                    k.Edit("GridAO16", 0, 0, "5000");                     // refused by its range
+                    Assert.True(k.C<ToolStripMenuItem>("AutoConnect").Checked);
                     k.Write(311, 9);
                     var watch = Stopwatch.StartNew();
                     while (ModObvirex.Y_Model.A4x01[311] != 9 && watch.ElapsedMilliseconds < 10000) Application.DoEvents();
