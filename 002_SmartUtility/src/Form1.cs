@@ -57,10 +57,9 @@ namespace Smart_Utility
                         ModObvirex.Y_Model = ModObvirex.RenewStruct();
                         S_NodeNum = i;
                         Array.Copy(Obvirex_Moduled_Tmp[i].A0x00, ModObvirex.Y_Model.A0x00, ModObvirex.Y_Model.A0x00.Length);
-                        // Only the first 1900 registers and the first 14 tab names are copied
-                        // here.
-                        Array.Copy(Obvirex_Moduled_Tmp[i].A4x01, ModObvirex.Y_Model.A4x01, 1900);
-                        Array.Copy(Obvirex_Moduled_Tmp[i].Tab, ModObvirex.Y_Model.Tab, 14);
+                        // All registers and all tab names are copied here.
+                        Array.Copy(Obvirex_Moduled_Tmp[i].A4x01, ModObvirex.Y_Model.A4x01, ModObvirex.Y_Model.A4x01.Length);
+                        Array.Copy(Obvirex_Moduled_Tmp[i].Tab, ModObvirex.Y_Model.Tab, ModObvirex.Y_Model.Tab.Length);
                         ModObvirex.Y_Model.Init = Obvirex_Moduled_Tmp[i].Init;
                         ModObvirex.Y_Model.SModel = Obvirex_Moduled_Tmp[i].SModel;
                         ModObvirex.Y_Model.Dinum = Obvirex_Moduled_Tmp[i].Dinum;
@@ -314,17 +313,19 @@ namespace Smart_Utility
 
         #region Modbus_Function
         /// <summary>
-        /// Sends a single 0x55 request and expects a 40-byte reply, whose program bytes start at
-        /// offset 6.
+        /// Sends one 0x55 request per block and expects a 40-byte reply each, whose program bytes
+        /// start at offset 6.
         /// </summary>
         public bool CTRLProgRead()
         {
             ushort addr = 0;
 
-            byte[] Receive = port.SendTxWithRx(Class_Modbus.ModRTU_CRC_Add(Class_ObvirexModbus.Make_55H_Code(addr, 0, 1)));
             for (ushort ii = 0; ii < 191; ii++)
             {
-                if (Receive.Length == 39 + 1)
+                addr = ii;
+                byte[] Receive = port.SendTxWithRx(Class_Modbus.ModRTU_CRC_Add(Class_ObvirexModbus.Make_55H_Code(addr, 0, 1)));
+                if ((Receive == null) || (Receive.Length != 39 + 1))
+                    return false;
                 {
                     for (int jj = 0; jj < 32; jj++)
                     {
