@@ -357,6 +357,7 @@ namespace Smart_Utility
 
         public void SendTxWithFlag(byte[] Txbuf)
         {
+            RxFinishFlag = false;
             if (port.IsOpen)
                 port.Write(Txbuf, 0, Txbuf.Length);
 
@@ -367,6 +368,7 @@ namespace Smart_Utility
 
         public void SendTxWithFlag(byte[] Txbuf, int len)
         {
+            RxFinishFlag = false;
             if (port.IsOpen)
                 port.Write(Txbuf, 0, len);
 
@@ -398,7 +400,7 @@ namespace Smart_Utility
 
                 // Busy spin with no sleep. It keeps one core busy until the data threshold, the
                 // timer or a cancel ends it.
-                while (port.BytesToRead <= RxBaseNumber)
+                while ((port.IsOpen)&&(port.BytesToRead <= RxBaseNumber))
                 {
                     if (dataTimerOutErr == true)
                     {
@@ -415,7 +417,7 @@ namespace Smart_Utility
 
                 _Timers.Stop();
 
-                while (port.BytesToRead > 0)
+                while ((port.IsOpen)&&(port.BytesToRead > 0))
                 {
                     // The requested count shrinks as the buffer fills. Once 256 bytes are stored
                     // it becomes 0, Read returns 0, and the loop ends.
