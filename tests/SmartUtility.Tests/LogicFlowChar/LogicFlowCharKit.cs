@@ -17,7 +17,7 @@ namespace SmartUtility.Tests
     /// </summary>
     internal static class LogicFlowCharKit
     {
-        // The form as Smart Utility opens it (Form1.2.2.cs): code array, edit flag, path, module.
+        // The form as Smart Utility opens it (Form1.InputChecks.cs): code array, edit flag, path, module.
         public static Form_LogicGateFlowChar Open(int[] code, string path = "NewFile", int module = 0x8019)
         {
             return new Form_LogicGateFlowChar(code, false, path, module);
