@@ -29,7 +29,7 @@ namespace Smart_Utility
 
     public partial class Form1
     {
-        // The same numbers, written bare in the designer parts.
+        // The same register numbers, as the settings pages read and write them.
         const int DCMotor2_Pulse = (int)Other.DCMotor2_Pulse;
         const int DCMotor3_Pulse = (int)Other.DCMotor3_Pulse;
         const int DCMotor4_Pulse = (int)Other.DCMotor4_Pulse;

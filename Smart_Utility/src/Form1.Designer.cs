@@ -304,7 +304,7 @@ namespace Smart_Utility
 		radioButton3.AutoSize = true;
 		radioButton3.Location = new System.Drawing.Point(52, 88);
 		radioButton3.Name = "radioButton3";
-		radioButton3.Size = new System.Drawing.Size(258, DCMotor2_Repeat);
+		radioButton3.Size = new System.Drawing.Size(258, 18);
 		radioButton3.TabIndex = 5;
 		radioButton3.Text = "Setp Motor Ch1 + DC Motor Ch3 + DC Motor Ch4 ";
 		radioButton3.UseVisualStyleBackColor = true;
@@ -313,7 +313,7 @@ namespace Smart_Utility
 		radioButton2.AutoSize = true;
 		radioButton2.Location = new System.Drawing.Point(52, 60);
 		radioButton2.Name = "radioButton2";
-		radioButton2.Size = new System.Drawing.Size(325, DCMotor2_Repeat);
+		radioButton2.Size = new System.Drawing.Size(325, 18);
 		radioButton2.TabIndex = 4;
 		radioButton2.Text = "DC Motor Ch1 + DC Motor Ch2 + DC Motor Ch3 + DC Motor Ch4";
 		radioButton2.UseVisualStyleBackColor = true;
@@ -323,7 +323,7 @@ namespace Smart_Utility
 		radioButton1.Checked = true;
 		radioButton1.Location = new System.Drawing.Point(52, 34);
 		radioButton1.Name = "radioButton1";
-		radioButton1.Size = new System.Drawing.Size(185, DCMotor2_Repeat);
+		radioButton1.Size = new System.Drawing.Size(185, 18);
 		radioButton1.TabIndex = 3;
 		radioButton1.TabStop = true;
 		radioButton1.Text = "Setp Motor Ch1 + Setp Motor Ch2";
@@ -398,7 +398,7 @@ namespace Smart_Utility
 		Label3.Location = new System.Drawing.Point(58, 166);
 		Label3.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
 		Label3.Name = "Label3";
-		Label3.Size = new System.Drawing.Size(55, DCMotor34_PWM);
+		Label3.Size = new System.Drawing.Size(55, 14);
 		Label3.TabIndex = 85;
 		Label3.Text = "10us/step";
 		// 
@@ -408,7 +408,7 @@ namespace Smart_Utility
 		txtButtonMode1.Margin = new System.Windows.Forms.Padding(2);
 		txtButtonMode1.MaxLength = 5;
 		txtButtonMode1.Name = "txtButtonMode1";
-		txtButtonMode1.Size = new System.Drawing.Size(49, DCMotor4_Repeat);
+		txtButtonMode1.Size = new System.Drawing.Size(49, 20);
 		txtButtonMode1.TabIndex = 83;
 		txtButtonMode1.Leave += new System.EventHandler(txtButtonMode1_Leave);
 
@@ -419,7 +419,7 @@ namespace Smart_Utility
 		lblButtonMode1.Location = new System.Drawing.Point(8, 149);
 		lblButtonMode1.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
 		lblButtonMode1.Name = "lblButtonMode1";
-		lblButtonMode1.Size = new System.Drawing.Size(101, DCMotor34_PWM);
+		lblButtonMode1.Size = new System.Drawing.Size(101, 14);
 		lblButtonMode1.TabIndex = 81;
 		lblButtonMode1.Text = "Button Mode Speed";
 		// 
@@ -441,10 +441,10 @@ namespace Smart_Utility
 		// optRepeat1
 		// 
 		optRepeat1.AutoSize = true;
-		optRepeat1.Location = new System.Drawing.Point(StepMotor1_Repeat, 36);
+		optRepeat1.Location = new System.Drawing.Point(15, 36);
 		optRepeat1.Margin = new System.Windows.Forms.Padding(2);
 		optRepeat1.Name = "optRepeat1";
-		optRepeat1.Size = new System.Drawing.Size(65, DCMotor3_Repeat);
+		optRepeat1.Size = new System.Drawing.Size(65, 19);
 		optRepeat1.TabIndex = 3;
 		optRepeat1.Text = "Repeat";
 		optRepeat1.UseVisualStyleBackColor = true;
@@ -452,10 +452,10 @@ namespace Smart_Utility
 
 		optSingle1.AutoSize = true;
 		optSingle1.Checked = true;
-		optSingle1.Location = new System.Drawing.Point(StepMotor1_Repeat, DCMotor2_Repeat);
+		optSingle1.Location = new System.Drawing.Point(15, 18);
 		optSingle1.Margin = new System.Windows.Forms.Padding(2);
 		optSingle1.Name = "optSingle1";
-		optSingle1.Size = new System.Drawing.Size(60, DCMotor3_Repeat);
+		optSingle1.Size = new System.Drawing.Size(60, 19);
 		optSingle1.TabIndex = 2;
 		optSingle1.TabStop = true;
 		optSingle1.Text = "Single";
@@ -481,10 +481,10 @@ namespace Smart_Utility
 		// optTableMode1
 		// 
 		optTableMode1.AutoSize = true;
-		optTableMode1.Location = new System.Drawing.Point(StepMotor1_Repeat, 36);
+		optTableMode1.Location = new System.Drawing.Point(15, 36);
 		optTableMode1.Margin = new System.Windows.Forms.Padding(2);
 		optTableMode1.Name = "optTableMode1";
-		optTableMode1.Size = new System.Drawing.Size(88, DCMotor3_Repeat);
+		optTableMode1.Size = new System.Drawing.Size(88, 19);
 		optTableMode1.TabIndex = 1;
 		optTableMode1.Text = "Table Mode";
 		optTableMode1.UseVisualStyleBackColor = true;
@@ -492,10 +492,10 @@ namespace Smart_Utility
 
 		optButtonMode1.AutoSize = true;
 		optButtonMode1.Checked = true;
-		optButtonMode1.Location = new System.Drawing.Point(StepMotor1_Repeat, DCMotor2_Repeat);
+		optButtonMode1.Location = new System.Drawing.Point(15, 18);
 		optButtonMode1.Margin = new System.Windows.Forms.Padding(2);
 		optButtonMode1.Name = "optButtonMode1";
-		optButtonMode1.Size = new System.Drawing.Size(93, DCMotor3_Repeat);
+		optButtonMode1.Size = new System.Drawing.Size(93, 19);
 		optButtonMode1.TabIndex = 0;
 		optButtonMode1.TabStop = true;
 		optButtonMode1.Text = "Button Mode";
@@ -506,7 +506,7 @@ namespace Smart_Utility
 		// cmdUpdateCh1
 		// 
 		cmdUpdateCh1.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-		cmdUpdateCh1.Location = new System.Drawing.Point(68, PWS);
+		cmdUpdateCh1.Location = new System.Drawing.Point(68, 240);
 		cmdUpdateCh1.Margin = new System.Windows.Forms.Padding(2);
 		cmdUpdateCh1.Name = "cmdUpdateCh1";
 		cmdUpdateCh1.Size = new System.Drawing.Size(62, 24);
@@ -516,7 +516,7 @@ namespace Smart_Utility
 		cmdUpdateCh1.Click += new System.EventHandler(cmdUpdateCh1_Click);
 
 		cmdRestoreCh1.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-		cmdRestoreCh1.Location = new System.Drawing.Point(4, PWS);
+		cmdRestoreCh1.Location = new System.Drawing.Point(4, 240);
 		cmdRestoreCh1.Margin = new System.Windows.Forms.Padding(2);
 		cmdRestoreCh1.Name = "cmdRestoreCh1";
 		cmdRestoreCh1.Size = new System.Drawing.Size(62, 24);
@@ -593,7 +593,7 @@ namespace Smart_Utility
 		label4.Location = new System.Drawing.Point(58, 166);
 		label4.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
 		label4.Name = "label4";
-		label4.Size = new System.Drawing.Size(55, DCMotor34_PWM);
+		label4.Size = new System.Drawing.Size(55, 14);
 		label4.TabIndex = 88;
 		label4.Text = "10us/step";
 		// 
@@ -603,7 +603,7 @@ namespace Smart_Utility
 		txtButtonMode2.Margin = new System.Windows.Forms.Padding(2);
 		txtButtonMode2.MaxLength = 5;
 		txtButtonMode2.Name = "txtButtonMode2";
-		txtButtonMode2.Size = new System.Drawing.Size(49, DCMotor4_Repeat);
+		txtButtonMode2.Size = new System.Drawing.Size(49, 20);
 		txtButtonMode2.TabIndex = 87;
 		txtButtonMode2.Leave += new System.EventHandler(txtButtonMode2_Leave);
 
@@ -614,7 +614,7 @@ namespace Smart_Utility
 		lblButtonMode2.Location = new System.Drawing.Point(8, 149);
 		lblButtonMode2.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
 		lblButtonMode2.Name = "lblButtonMode2";
-		lblButtonMode2.Size = new System.Drawing.Size(101, DCMotor34_PWM);
+		lblButtonMode2.Size = new System.Drawing.Size(101, 14);
 		lblButtonMode2.TabIndex = 86;
 		lblButtonMode2.Text = "Button Mode Speed";
 		// 
@@ -636,10 +636,10 @@ namespace Smart_Utility
 		// optRepeat2
 		// 
 		optRepeat2.AutoSize = true;
-		optRepeat2.Location = new System.Drawing.Point(StepMotor1_Repeat, 36);
+		optRepeat2.Location = new System.Drawing.Point(15, 36);
 		optRepeat2.Margin = new System.Windows.Forms.Padding(2);
 		optRepeat2.Name = "optRepeat2";
-		optRepeat2.Size = new System.Drawing.Size(65, DCMotor3_Repeat);
+		optRepeat2.Size = new System.Drawing.Size(65, 19);
 		optRepeat2.TabIndex = 3;
 		optRepeat2.Text = "Repeat";
 		optRepeat2.UseVisualStyleBackColor = true;
@@ -647,10 +647,10 @@ namespace Smart_Utility
 
 		optSingle2.AutoSize = true;
 		optSingle2.Checked = true;
-		optSingle2.Location = new System.Drawing.Point(StepMotor1_Repeat, DCMotor2_Repeat);
+		optSingle2.Location = new System.Drawing.Point(15, 18);
 		optSingle2.Margin = new System.Windows.Forms.Padding(2);
 		optSingle2.Name = "optSingle2";
-		optSingle2.Size = new System.Drawing.Size(60, DCMotor3_Repeat);
+		optSingle2.Size = new System.Drawing.Size(60, 19);
 		optSingle2.TabIndex = 2;
 		optSingle2.TabStop = true;
 		optSingle2.Text = "Single";
@@ -661,7 +661,7 @@ namespace Smart_Utility
 		// cmdUpdateCh2
 		// 
 		cmdUpdateCh2.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-		cmdUpdateCh2.Location = new System.Drawing.Point(68, PWS);
+		cmdUpdateCh2.Location = new System.Drawing.Point(68, 240);
 		cmdUpdateCh2.Margin = new System.Windows.Forms.Padding(2);
 		cmdUpdateCh2.Name = "cmdUpdateCh2";
 		cmdUpdateCh2.Size = new System.Drawing.Size(62, 24);
@@ -671,7 +671,7 @@ namespace Smart_Utility
 		cmdUpdateCh2.Click += new System.EventHandler(cmdUpdateCh2_Click);
 
 		cmdRestoreCh2.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-		cmdRestoreCh2.Location = new System.Drawing.Point(4, PWS);
+		cmdRestoreCh2.Location = new System.Drawing.Point(4, 240);
 		cmdRestoreCh2.Margin = new System.Windows.Forms.Padding(2);
 		cmdRestoreCh2.Name = "cmdRestoreCh2";
 		cmdRestoreCh2.Size = new System.Drawing.Size(62, 24);
@@ -699,10 +699,10 @@ namespace Smart_Utility
 		// optTableMode2
 		// 
 		optTableMode2.AutoSize = true;
-		optTableMode2.Location = new System.Drawing.Point(StepMotor1_Repeat, 36);
+		optTableMode2.Location = new System.Drawing.Point(15, 36);
 		optTableMode2.Margin = new System.Windows.Forms.Padding(2);
 		optTableMode2.Name = "optTableMode2";
-		optTableMode2.Size = new System.Drawing.Size(88, DCMotor3_Repeat);
+		optTableMode2.Size = new System.Drawing.Size(88, 19);
 		optTableMode2.TabIndex = 1;
 		optTableMode2.Text = "Table Mode";
 		optTableMode2.UseVisualStyleBackColor = true;
@@ -710,10 +710,10 @@ namespace Smart_Utility
 
 		optButtonMode2.AutoSize = true;
 		optButtonMode2.Checked = true;
-		optButtonMode2.Location = new System.Drawing.Point(StepMotor1_Repeat, DCMotor2_Repeat);
+		optButtonMode2.Location = new System.Drawing.Point(15, 18);
 		optButtonMode2.Margin = new System.Windows.Forms.Padding(2);
 		optButtonMode2.Name = "optButtonMode2";
-		optButtonMode2.Size = new System.Drawing.Size(93, DCMotor3_Repeat);
+		optButtonMode2.Size = new System.Drawing.Size(93, 19);
 		optButtonMode2.TabIndex = 0;
 		optButtonMode2.TabStop = true;
 		optButtonMode2.Text = "Button Mode";
@@ -791,7 +791,7 @@ namespace Smart_Utility
 		label5.Location = new System.Drawing.Point(58, 210);
 		label5.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
 		label5.Name = "label5";
-		label5.Size = new System.Drawing.Size(57, DCMotor34_PWM);
+		label5.Size = new System.Drawing.Size(57, 14);
 		label5.TabIndex = 92;
 		label5.Text = "1~200KHz";
 		// 
@@ -801,7 +801,7 @@ namespace Smart_Utility
 		txtFrequency3.Margin = new System.Windows.Forms.Padding(2);
 		txtFrequency3.MaxLength = 3;
 		txtFrequency3.Name = "txtFrequency3";
-		txtFrequency3.Size = new System.Drawing.Size(49, DCMotor4_Repeat);
+		txtFrequency3.Size = new System.Drawing.Size(49, 20);
 		txtFrequency3.TabIndex = 91;
 		txtFrequency3.Leave += new System.EventHandler(txtFrequency3_Leave);
 
@@ -812,7 +812,7 @@ namespace Smart_Utility
 		lblFrequency1.Location = new System.Drawing.Point(8, 194);
 		lblFrequency1.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
 		lblFrequency1.Name = "lblFrequency1";
-		lblFrequency1.Size = new System.Drawing.Size(103, DCMotor34_PWM);
+		lblFrequency1.Size = new System.Drawing.Size(103, 14);
 		lblFrequency1.TabIndex = 90;
 		lblFrequency1.Text = "Ch1 Ch2 Frequency";
 		// 
@@ -822,7 +822,7 @@ namespace Smart_Utility
 		label9.Location = new System.Drawing.Point(58, 166);
 		label9.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
 		label9.Name = "label9";
-		label9.Size = new System.Drawing.Size(47, DCMotor34_PWM);
+		label9.Size = new System.Drawing.Size(47, 14);
 		label9.TabIndex = 89;
 		label9.Text = "20~80%";
 		// 
@@ -832,7 +832,7 @@ namespace Smart_Utility
 		txtButtonMode3.Margin = new System.Windows.Forms.Padding(2);
 		txtButtonMode3.MaxLength = 2;
 		txtButtonMode3.Name = "txtButtonMode3";
-		txtButtonMode3.Size = new System.Drawing.Size(49, DCMotor4_Repeat);
+		txtButtonMode3.Size = new System.Drawing.Size(49, 20);
 		txtButtonMode3.TabIndex = 88;
 		txtButtonMode3.Leave += new System.EventHandler(txtButtonMode3_Leave);
 
@@ -843,7 +843,7 @@ namespace Smart_Utility
 		lblButtonMode3.Location = new System.Drawing.Point(8, 149);
 		lblButtonMode3.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
 		lblButtonMode3.Name = "lblButtonMode3";
-		lblButtonMode3.Size = new System.Drawing.Size(121, DCMotor34_PWM);
+		lblButtonMode3.Size = new System.Drawing.Size(121, 14);
 		lblButtonMode3.TabIndex = 87;
 		lblButtonMode3.Text = "Button Mode Plus Wave";
 		// 
@@ -865,10 +865,10 @@ namespace Smart_Utility
 		// optRepeat3
 		// 
 		optRepeat3.AutoSize = true;
-		optRepeat3.Location = new System.Drawing.Point(StepMotor1_Repeat, 36);
+		optRepeat3.Location = new System.Drawing.Point(15, 36);
 		optRepeat3.Margin = new System.Windows.Forms.Padding(2);
 		optRepeat3.Name = "optRepeat3";
-		optRepeat3.Size = new System.Drawing.Size(65, DCMotor3_Repeat);
+		optRepeat3.Size = new System.Drawing.Size(65, 19);
 		optRepeat3.TabIndex = 3;
 		optRepeat3.Text = "Repeat";
 		optRepeat3.UseVisualStyleBackColor = true;
@@ -876,10 +876,10 @@ namespace Smart_Utility
 
 		optSingle3.AutoSize = true;
 		optSingle3.Checked = true;
-		optSingle3.Location = new System.Drawing.Point(StepMotor1_Repeat, DCMotor2_Repeat);
+		optSingle3.Location = new System.Drawing.Point(15, 18);
 		optSingle3.Margin = new System.Windows.Forms.Padding(2);
 		optSingle3.Name = "optSingle3";
-		optSingle3.Size = new System.Drawing.Size(60, DCMotor3_Repeat);
+		optSingle3.Size = new System.Drawing.Size(60, 19);
 		optSingle3.TabIndex = 2;
 		optSingle3.TabStop = true;
 		optSingle3.Text = "Single";
@@ -905,10 +905,10 @@ namespace Smart_Utility
 		// optTableMode3
 		// 
 		optTableMode3.AutoSize = true;
-		optTableMode3.Location = new System.Drawing.Point(StepMotor1_Repeat, 36);
+		optTableMode3.Location = new System.Drawing.Point(15, 36);
 		optTableMode3.Margin = new System.Windows.Forms.Padding(2);
 		optTableMode3.Name = "optTableMode3";
-		optTableMode3.Size = new System.Drawing.Size(88, DCMotor3_Repeat);
+		optTableMode3.Size = new System.Drawing.Size(88, 19);
 		optTableMode3.TabIndex = 1;
 		optTableMode3.Text = "Table Mode";
 		optTableMode3.UseVisualStyleBackColor = true;
@@ -916,10 +916,10 @@ namespace Smart_Utility
 
 		optButtonMode3.AutoSize = true;
 		optButtonMode3.Checked = true;
-		optButtonMode3.Location = new System.Drawing.Point(StepMotor1_Repeat, DCMotor2_Repeat);
+		optButtonMode3.Location = new System.Drawing.Point(15, 18);
 		optButtonMode3.Margin = new System.Windows.Forms.Padding(2);
 		optButtonMode3.Name = "optButtonMode3";
-		optButtonMode3.Size = new System.Drawing.Size(93, DCMotor3_Repeat);
+		optButtonMode3.Size = new System.Drawing.Size(93, 19);
 		optButtonMode3.TabIndex = 0;
 		optButtonMode3.TabStop = true;
 		optButtonMode3.Text = "Button Mode";
@@ -930,7 +930,7 @@ namespace Smart_Utility
 		// cmdUpdateCh3
 		// 
 		cmdUpdateCh3.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-		cmdUpdateCh3.Location = new System.Drawing.Point(68, PWS);
+		cmdUpdateCh3.Location = new System.Drawing.Point(68, 240);
 		cmdUpdateCh3.Margin = new System.Windows.Forms.Padding(2);
 		cmdUpdateCh3.Name = "cmdUpdateCh3";
 		cmdUpdateCh3.Size = new System.Drawing.Size(62, 24);
@@ -940,7 +940,7 @@ namespace Smart_Utility
 		cmdUpdateCh3.Click += new System.EventHandler(cmdUpdateCh3_Click);
 
 		cmdRestoreCh3.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-		cmdRestoreCh3.Location = new System.Drawing.Point(4, PWS);
+		cmdRestoreCh3.Location = new System.Drawing.Point(4, 240);
 		cmdRestoreCh3.Margin = new System.Windows.Forms.Padding(2);
 		cmdRestoreCh3.Name = "cmdRestoreCh3";
 		cmdRestoreCh3.Size = new System.Drawing.Size(62, 24);
@@ -1016,7 +1016,7 @@ namespace Smart_Utility
 		label10.Location = new System.Drawing.Point(58, 166);
 		label10.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
 		label10.Name = "label10";
-		label10.Size = new System.Drawing.Size(47, DCMotor34_PWM);
+		label10.Size = new System.Drawing.Size(47, 14);
 		label10.TabIndex = 89;
 		label10.Text = "20~80%";
 	}

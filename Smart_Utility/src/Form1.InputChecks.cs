@@ -168,7 +168,7 @@ namespace Smart_Utility
         {
             TextBox Txt = (TextBox)sender as TextBox;
 
-            TextBox_Check_Text(Txt, 0, 0xff, (Int32)Other.DCMotor2_Pulse);
+            TextBox_Check_Text(Txt, 0, 0xff, 10);
 
             lblHexE1.Text = "(Hex : " + System.Convert.ToByte(Txt_Eth_Station_To.Text).ToString("X2") + ")";
 

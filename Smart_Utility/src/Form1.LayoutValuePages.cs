@@ -540,7 +540,7 @@ namespace Smart_Utility
             this.AI_SimulationValue.Location = new System.Drawing.Point(4, 34);
             this.AI_SimulationValue.Name = "AI_SimulationValue";
             this.AI_SimulationValue.Size = new System.Drawing.Size(898, 187);
-            this.AI_SimulationValue.TabIndex = DCMotor2_Pulse;
+            this.AI_SimulationValue.TabIndex = 10;
             this.AI_SimulationValue.Text = "AI_Simulation(Float)";
             this.AI_SimulationValue.UseVisualStyleBackColor = true;
             //
@@ -804,7 +804,7 @@ namespace Smart_Utility
             this.lblAlias.Location = new System.Drawing.Point(4, 264);
             this.lblAlias.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.lblAlias.Name = "lblAlias";
-            this.lblAlias.Size = new System.Drawing.Size(62, StepMotor1_Repeat);
+            this.lblAlias.Size = new System.Drawing.Size(62, 15);
             this.lblAlias.TabIndex = 76;
             this.lblAlias.Text = "Remark :";
             this.lblAlias.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -815,7 +815,7 @@ namespace Smart_Utility
             this.lblms.Location = new System.Drawing.Point(205, 212);
             this.lblms.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.lblms.Name = "lblms";
-            this.lblms.Size = new System.Drawing.Size(34, StepMotor1_Repeat);
+            this.lblms.Size = new System.Drawing.Size(34, 15);
             this.lblms.TabIndex = 75;
             this.lblms.Text = "ms";
             this.lblms.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -826,7 +826,7 @@ namespace Smart_Utility
             this.lblTimeout.Location = new System.Drawing.Point(25, 210);
             this.lblTimeout.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.lblTimeout.Name = "lblTimeout";
-            this.lblTimeout.Size = new System.Drawing.Size(84, StepMotor1_Repeat);
+            this.lblTimeout.Size = new System.Drawing.Size(84, 15);
             this.lblTimeout.TabIndex = 74;
             this.lblTimeout.Text = "Timeout :";
             this.lblTimeout.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -837,7 +837,7 @@ namespace Smart_Utility
             this.lblSN.Location = new System.Drawing.Point(4, 315);
             this.lblSN.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.lblSN.Name = "lblSN";
-            this.lblSN.Size = new System.Drawing.Size(33, StepMotor1_Repeat);
+            this.lblSN.Size = new System.Drawing.Size(33, 15);
             this.lblSN.TabIndex = 72;
             this.lblSN.Text = "S/N :";
             this.lblSN.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -871,7 +871,7 @@ namespace Smart_Utility
             this.lblDataBit.Location = new System.Drawing.Point(21, 98);
             this.lblDataBit.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.lblDataBit.Name = "lblDataBit";
-            this.lblDataBit.Size = new System.Drawing.Size(88, StepMotor1_Repeat);
+            this.lblDataBit.Size = new System.Drawing.Size(88, 15);
             this.lblDataBit.TabIndex = 38;
             this.lblDataBit.Text = "Data Bit :";
             this.lblDataBit.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -883,7 +883,7 @@ namespace Smart_Utility
             this.cmdUp.Location = new System.Drawing.Point(208, 16);
             this.cmdUp.Margin = new System.Windows.Forms.Padding(1);
             this.cmdUp.Name = "cmdUp";
-            this.cmdUp.Size = new System.Drawing.Size(DCMotor12_PWM, DCMotor3_Pulse);
+            this.cmdUp.Size = new System.Drawing.Size(13, 11);
             this.cmdUp.TabIndex = 3;
             this.cmdUp.UseVisualStyleBackColor = true;
             this.cmdUp.Click += new System.EventHandler(this.cmdUp_Click);
@@ -895,7 +895,7 @@ namespace Smart_Utility
             this.cmdDown.Location = new System.Drawing.Point(208, 26);
             this.cmdDown.Margin = new System.Windows.Forms.Padding(1);
             this.cmdDown.Name = "cmdDown";
-            this.cmdDown.Size = new System.Drawing.Size(DCMotor12_PWM, DCMotor3_Pulse);
+            this.cmdDown.Size = new System.Drawing.Size(13, 11);
             this.cmdDown.TabIndex = 4;
             this.cmdDown.UseVisualStyleBackColor = true;
             this.cmdDown.Click += new System.EventHandler(this.cmdDown_Click);
@@ -913,10 +913,10 @@ namespace Smart_Utility
             // lblCSEnable
             //
             this.lblCSEnable.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCSEnable.Location = new System.Drawing.Point(DCMotor2_Repeat, 290);
+            this.lblCSEnable.Location = new System.Drawing.Point(18, 290);
             this.lblCSEnable.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.lblCSEnable.Name = "lblCSEnable";
-            this.lblCSEnable.Size = new System.Drawing.Size(120, StepMotor1_Repeat);
+            this.lblCSEnable.Size = new System.Drawing.Size(120, 15);
             this.lblCSEnable.TabIndex = 34;
             this.lblCSEnable.Text = "Comm Safety Flag :";
             this.lblCSEnable.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -928,7 +928,7 @@ namespace Smart_Utility
             this.Txt_Comm_Safety_Flag.Margin = new System.Windows.Forms.Padding(2);
             this.Txt_Comm_Safety_Flag.Name = "Txt_Comm_Safety_Flag";
             this.Txt_Comm_Safety_Flag.Size = new System.Drawing.Size(78, 21);
-            this.Txt_Comm_Safety_Flag.TabIndex = DCMotor12_PWM;
+            this.Txt_Comm_Safety_Flag.TabIndex = 13;
             // 
             // Txt_Remark
             // 
@@ -936,8 +936,8 @@ namespace Smart_Utility
             this.Txt_Remark.Margin = new System.Windows.Forms.Padding(2);
             this.Txt_Remark.MaxLength = 32;
             this.Txt_Remark.Name = "Txt_Remark";
-            this.Txt_Remark.Size = new System.Drawing.Size(LogicGate_Output_SAddr, 21);
-            this.Txt_Remark.TabIndex = DCMotor4_Pulse;
+            this.Txt_Remark.Size = new System.Drawing.Size(164, 21);
+            this.Txt_Remark.TabIndex = 12;
             this.Txt_Remark.TextChanged += new System.EventHandler(this.textRemark_TextChanged);
             // 
             // Txt_Password
@@ -948,7 +948,7 @@ namespace Smart_Utility
             this.Txt_Password.Name = "Txt_Password";
             this.Txt_Password.PasswordChar = '*';
             this.Txt_Password.Size = new System.Drawing.Size(120, 21);
-            this.Txt_Password.TabIndex = DCMotor4_Pulse;
+            this.Txt_Password.TabIndex = 12;
             this.Txt_Password.UseSystemPasswordChar = true;
             this.Txt_Password.TextChanged += new System.EventHandler(this.txtPassword_TextChanged);
             // 
@@ -959,7 +959,7 @@ namespace Smart_Utility
             this.Btn_Modbus_Update.Margin = new System.Windows.Forms.Padding(2);
             this.Btn_Modbus_Update.Name = "Btn_Modbus_Update";
             this.Btn_Modbus_Update.Size = new System.Drawing.Size(78, 24);
-            this.Btn_Modbus_Update.TabIndex = DCMotor3_Pulse;
+            this.Btn_Modbus_Update.TabIndex = 11;
             this.Btn_Modbus_Update.Text = "Update";
             this.Btn_Modbus_Update.UseVisualStyleBackColor = true;
             this.Btn_Modbus_Update.Click += new System.EventHandler(this.Btn_Modbus_Update_Click);
@@ -970,7 +970,7 @@ namespace Smart_Utility
             this.lblFirmware.Location = new System.Drawing.Point(22, 182);
             this.lblFirmware.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.lblFirmware.Name = "lblFirmware";
-            this.lblFirmware.Size = new System.Drawing.Size(86, StepMotor1_Repeat);
+            this.lblFirmware.Size = new System.Drawing.Size(86, 15);
             this.lblFirmware.TabIndex = 30;
             this.lblFirmware.Text = "Firmware :";
             this.lblFirmware.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -982,7 +982,7 @@ namespace Smart_Utility
             this.Txt_Firmware.Margin = new System.Windows.Forms.Padding(2);
             this.Txt_Firmware.Name = "Txt_Firmware";
             this.Txt_Firmware.Size = new System.Drawing.Size(38, 21);
-            this.Txt_Firmware.TabIndex = DCMotor2_Pulse;
+            this.Txt_Firmware.TabIndex = 10;
             // 
             // Cbo_Protocol
             // 
@@ -1002,7 +1002,7 @@ namespace Smart_Utility
             this.lblProtocol.Location = new System.Drawing.Point(21, 154);
             this.lblProtocol.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.lblProtocol.Name = "lblProtocol";
-            this.lblProtocol.Size = new System.Drawing.Size(88, StepMotor1_Repeat);
+            this.lblProtocol.Size = new System.Drawing.Size(88, 15);
             this.lblProtocol.TabIndex = 27;
             this.lblProtocol.Text = "Protocol :";
             this.lblProtocol.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1025,7 +1025,7 @@ namespace Smart_Utility
             this.lblStopBit.Location = new System.Drawing.Point(21, 126);
             this.lblStopBit.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.lblStopBit.Name = "lblStopBit";
-            this.lblStopBit.Size = new System.Drawing.Size(88, StepMotor1_Repeat);
+            this.lblStopBit.Size = new System.Drawing.Size(88, 15);
             this.lblStopBit.TabIndex = 25;
             this.lblStopBit.Text = "Stop Bit :";
             this.lblStopBit.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1048,7 +1048,7 @@ namespace Smart_Utility
             this.lblParity.Location = new System.Drawing.Point(21, 72);
             this.lblParity.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.lblParity.Name = "lblParity";
-            this.lblParity.Size = new System.Drawing.Size(88, StepMotor1_Repeat);
+            this.lblParity.Size = new System.Drawing.Size(88, 15);
             this.lblParity.TabIndex = 23;
             this.lblParity.Text = "Parity :";
             this.lblParity.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1068,10 +1068,10 @@ namespace Smart_Utility
             // lblDec
             //
             this.lblDec.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblDec.Location = new System.Drawing.Point(145, DCMotor3_Repeat);
+            this.lblDec.Location = new System.Drawing.Point(145, 19);
             this.lblDec.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.lblDec.Name = "lblDec";
-            this.lblDec.Size = new System.Drawing.Size(31, DCMotor4_Pulse);
+            this.lblDec.Size = new System.Drawing.Size(31, 12);
             this.lblDec.TabIndex = 3;
             this.lblDec.Text = "Dec";
             this.lblDec.TextAlign = System.Drawing.ContentAlignment.MiddleRight;

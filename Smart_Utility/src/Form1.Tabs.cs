@@ -92,7 +92,7 @@ namespace Smart_Utility
                 ModObvirex.Y_Model.A4x01[(Int32)Other.ButtonMode3] = 80;
                 txtButtonMode3.Text = "80";
             }
-            if ((ModObvirex.Y_Model.A4x01[(Int32)Other.ButtonMode3] < (Int32)Other.DCMotor4_Repeat) ||
+            if ((ModObvirex.Y_Model.A4x01[(Int32)Other.ButtonMode3] < 20) ||
                 (ModObvirex.Y_Model.A4x01[(Int32)Other.ButtonMode3] > 80))
             {
                 ModObvirex.Y_Model.A4x01[(Int32)Other.ButtonMode3] = 80;
@@ -111,7 +111,7 @@ namespace Smart_Utility
                 ModObvirex.Y_Model.A4x01[(Int32)Other.DCMotor2_Pulse] = 80;
                 txtButtonMode4.Text = "80";
             }
-            if ((ModObvirex.Y_Model.A4x01[(Int32)Other.DCMotor2_Pulse] < (Int32)Other.DCMotor4_Repeat) ||
+            if ((ModObvirex.Y_Model.A4x01[(Int32)Other.DCMotor2_Pulse] < 20) ||
                 (ModObvirex.Y_Model.A4x01[(Int32)Other.DCMotor2_Pulse] > 80))
             {
                 ModObvirex.Y_Model.A4x01[(Int32)Other.DCMotor2_Pulse] = 80;
@@ -130,7 +130,7 @@ namespace Smart_Utility
                 ModObvirex.Y_Model.A4x01[(Int32)Other.DCMotor3_Pulse] = 80;
                 txtButtonMode5.Text = "80";
             }
-            if ((ModObvirex.Y_Model.A4x01[(Int32)Other.DCMotor3_Pulse] < (Int32)Other.DCMotor4_Repeat) ||
+            if ((ModObvirex.Y_Model.A4x01[(Int32)Other.DCMotor3_Pulse] < 20) ||
                 (ModObvirex.Y_Model.A4x01[(Int32)Other.DCMotor3_Pulse] > 80))
             {
                 ModObvirex.Y_Model.A4x01[(Int32)Other.DCMotor3_Pulse] = 80;
@@ -149,7 +149,7 @@ namespace Smart_Utility
                 ModObvirex.Y_Model.A4x01[(Int32)Other.DCMotor4_Pulse] = 80;
                 txtButtonMode6.Text = "80";
             }
-            if ((ModObvirex.Y_Model.A4x01[(Int32)Other.DCMotor4_Pulse] < (Int32)Other.DCMotor4_Repeat) ||
+            if ((ModObvirex.Y_Model.A4x01[(Int32)Other.DCMotor4_Pulse] < 20) ||
                 (ModObvirex.Y_Model.A4x01[(Int32)Other.DCMotor4_Pulse] > 80))
             {
                 ModObvirex.Y_Model.A4x01[(Int32)Other.DCMotor4_Pulse] = 80;
