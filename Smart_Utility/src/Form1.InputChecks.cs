@@ -153,7 +153,7 @@ namespace Smart_Utility
         /// </summary>
         private void Txt_Eth_Station_From_Leave(object sender, EventArgs e)
         {
-            TextBox Txt = (TextBox)sender as TextBox;
+            TextBox Txt = (TextBox)sender;
 
             TextBox_Check_Text(Txt, 0, 0xff, 0);
 
@@ -166,7 +166,7 @@ namespace Smart_Utility
 
         private void Txt_Eth_Station_To_Leave(object sender, EventArgs e)
         {
-            TextBox Txt = (TextBox)sender as TextBox;
+            TextBox Txt = (TextBox)sender;
 
             TextBox_Check_Text(Txt, 0, 0xff, 10);
 
@@ -187,7 +187,7 @@ namespace Smart_Utility
 
             if (ModObvirex.Y_Model.A4x01[0xd2] == 0x1010) //A80CAO
             {
-                DataGridView Dgv = (DataGridView)sender as DataGridView;
+                DataGridView Dgv = (DataGridView)sender;
                 string Value = Dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
 
                 if ((Value == "") || (Value == null))
@@ -206,7 +206,7 @@ namespace Smart_Utility
 
             if (ModObvirex.Y_Model.A4x01[0xd2] == 0x1012) //A25RAO
             {
-                DataGridView Dgv = (DataGridView)sender as DataGridView;
+                DataGridView Dgv = (DataGridView)sender;
                 string Value = Dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
 
                 if ((Value == "") || (Value == null))
@@ -226,21 +226,21 @@ namespace Smart_Utility
         }
         private void Txt_CFSAO_Timeout_Leave(object sender, EventArgs e)
         {
-            TextBox Txt = (TextBox)sender as TextBox;
+            TextBox Txt = (TextBox)sender;
             TextBox_Check_Text(Txt, 0, 32767, 0);
             Txt_CFSDO_Timeout.Text = Txt.Text;
         }
 
         private void Txt_CFSDO_Timeout_Leave(object sender, EventArgs e)
         {
-            TextBox Txt = (TextBox)sender as TextBox;
+            TextBox Txt = (TextBox)sender;
             TextBox_Check_Text(Txt, 0, 32767, 0);
             Txt_CFSAO_Timeout.Text = Txt.Text;
         }
 
         private void Modbus_Timeout_Leave(object sender, EventArgs e)
         {
-            TextBox Txt = (TextBox)sender as TextBox;
+            TextBox Txt = (TextBox)sender;
             TextBox_Check_Text(Txt, 0, 32767, 0);
             ModObvirex.Y_Model.A4x01[(Int32)eModbus.Modbus_Timeout] = System.Convert.ToUInt16(Txt.Text);
         }
@@ -286,7 +286,7 @@ namespace Smart_Utility
         }
         private void GridMisc_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            DataGridView Dgv = (DataGridView)sender as DataGridView;
+            DataGridView Dgv = (DataGridView)sender;
             foreach (DataGridViewRow row in Dgv.Rows)
             {
                 if (row.IsNewRow) { }
@@ -308,7 +308,7 @@ namespace Smart_Utility
 
         private void GridAstronomical_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            DataGridView Dgv = (DataGridView)sender as DataGridView;
+            DataGridView Dgv = (DataGridView)sender;
             foreach (DataGridViewRow row in Dgv.Rows)
             {
                 if (row.IsNewRow) { }
