@@ -328,15 +328,15 @@ namespace A80Series_LogicFlowChar
             {
                 // Counts the blocks that have a real BlockIndex, leaving out DI, High and Low.
                 // That count becomes the new block's findex.
-                int num = FBlock.Where((IBlockShape s) => s.BlockIndex != ushort.MaxValue).ToList().Count();
+                int blockCount = FBlock.Where((IBlockShape s) => s.BlockIndex != ushort.MaxValue).ToList().Count();
                 // With 128 indexed blocks present, only DI, High and Low can still be added, since
                 // they take no index.
-                if (num >= 128 && TreeView_Gate.SelectedNode.Text != "DI" && TreeView_Gate.SelectedNode.Text != "Status 1 (High)" && TreeView_Gate.SelectedNode.Text != "Status 0 (Low)")
+                if (blockCount >= 128 && TreeView_Gate.SelectedNode.Text != "DI" && TreeView_Gate.SelectedNode.Text != "Status 1 (High)" && TreeView_Gate.SelectedNode.Text != "Status 0 (Low)")
                 {
                     return;
                 }
                 // The x offset of 14 sets where the block lands relative to the cursor.
-                IBlockShape iBlockShape = Get_FunctionBlock(TreeView_Gate.SelectedNode, new Point(e.X - 14, e.Y), num);
+                IBlockShape iBlockShape = Get_FunctionBlock(TreeView_Gate.SelectedNode, new Point(e.X - 14, e.Y), blockCount);
                 if (iBlockShape != null)
                 {
                     FBlock.Add(iBlockShape);
