@@ -221,7 +221,7 @@ namespace Smart_Utility
                 Cbo_BaudRate.SelectedIndex = ModObvirex.Y_Model.A4x01[301];
                 Cbo_Parity.SelectedIndex = ModObvirex.Y_Model.A4x01[302];
                 Cbo_StopBit.SelectedIndex = ModObvirex.Y_Model.A4x01[303];
-                Txt_Modbus_Timeout.Text = ModObvirex.Y_Model.A4x01[304].ToString();
+                Txt_Modbus_Timeout.Text = ModObvirex.Y_Model.A4x01[(Int32)eModbus.Modbus_Timeout].ToString();
 
             }
             catch (Exception)
@@ -241,7 +241,7 @@ namespace Smart_Utility
                 Cbo_BaudRate.SelectedIndex = ModObvirex.Y_Model.A4x01[301];
                 Cbo_Parity.SelectedIndex = ModObvirex.Y_Model.A4x01[302];
                 Cbo_StopBit.SelectedIndex = ModObvirex.Y_Model.A4x01[303];
-                Txt_Modbus_Timeout.Text = ModObvirex.Y_Model.A4x01[304].ToString();
+                Txt_Modbus_Timeout.Text = ModObvirex.Y_Model.A4x01[(Int32)eModbus.Modbus_Timeout].ToString();
             }
 
 
@@ -419,9 +419,9 @@ namespace Smart_Utility
                     optTableMode6.Checked = true;
 
 
-                txtButtonMode1.Text = ModObvirex.Y_Model.A4x01[7].ToString();
-                txtButtonMode2.Text = ModObvirex.Y_Model.A4x01[8].ToString();
-                txtButtonMode3.Text = ModObvirex.Y_Model.A4x01[9].ToString();
+                txtButtonMode1.Text = ModObvirex.Y_Model.A4x01[(Int32)Other.ButtonMode1].ToString();
+                txtButtonMode2.Text = ModObvirex.Y_Model.A4x01[(Int32)Other.ButtonMode2].ToString();
+                txtButtonMode3.Text = ModObvirex.Y_Model.A4x01[(Int32)Other.ButtonMode3].ToString();
                 txtButtonMode4.Text = ModObvirex.Y_Model.A4x01[DCMotor2_Pulse].ToString();
                 txtButtonMode5.Text = ModObvirex.Y_Model.A4x01[DCMotor3_Pulse].ToString();
                 txtButtonMode6.Text = ModObvirex.Y_Model.A4x01[DCMotor4_Pulse].ToString();
@@ -435,7 +435,7 @@ namespace Smart_Utility
                 else
                     optRepeat1.Checked = true;
 
-                if (ModObvirex.Y_Model.A4x01[16] == 0)
+                if (ModObvirex.Y_Model.A4x01[(Int32)Other.StepMotor2_Repeat] == 0)
                     optSingle2.Checked = true;
                 else
                     optRepeat2.Checked = true;
@@ -787,7 +787,7 @@ namespace Smart_Utility
                         // the same bit that enables the remark box in Men2View.
                         if ((ModObvirex.Y_Model.A4x01[210] & 0x8000) != 0)
                         {
-                            CWrite06(304);
+                            CWrite06((ushort)eModbus.Modbus_Timeout);
                             CWrite16(PWS, 4);
                             CWrite16(ReMark, 32);
                         }

@@ -525,7 +525,7 @@ namespace Smart_Utility
             {
                 if ((Y_Model.A4x01[210] & 0x8000) != 0)
                 {
-                    CWrite06(304);
+                    CWrite06((ushort)eModbus.Modbus_Timeout);
                     CWrite16(PWS, 4);
                     CWrite16(ReMark, 32);
                 }
