@@ -219,9 +219,8 @@ namespace A80Series_LogicFlowChar
                 List<int> opcodeindex2 = Enumerable.Range(0, GetElementMaxIndex(((KeyValuePair<int, string>)Cmb_OpCode2.SelectedItem).Key)).ToList<int>();
                 List<int> opcodeindex3 = Enumerable.Range(0, GetElementMaxIndex(((KeyValuePair<int, string>)Cmb_OpCode3.SelectedItem).Key)).ToList<int>();
 
-                int typedIndex;
-                if (!int.TryParse(Cmb_OPCode_Index1.Text, out typedIndex) || !int.TryParse(Cmb_OPCode_Index2.Text, out typedIndex)
-                    || !int.TryParse(Cmb_OPCode_Index3.Text, out typedIndex)) return;
+                if (!int.TryParse(Cmb_OPCode_Index1.Text, out _) || !int.TryParse(Cmb_OPCode_Index2.Text, out _)
+                    || !int.TryParse(Cmb_OPCode_Index3.Text, out _)) return;
 
                 // Index is greater than Max Index, Max Index is assigned
                 Cmb_OPCode_Index1.SelectedIndex = Convert.ToInt32(Cmb_OPCode_Index1.Text) <= opcodeindex1.Max() ? Convert.ToInt32(Cmb_OPCode_Index1.Text) : opcodeindex1.Max();
@@ -241,9 +240,8 @@ namespace A80Series_LogicFlowChar
                 List<int> opindex3 = Enumerable.Range(0, 24).ToList<int>();
                 List<int> opindex4 = Enumerable.Range(0, 60).ToList<int>();
 
-                int typedTime;
-                if (!int.TryParse(Cmb_OpCode1.Text, out typedTime) || !int.TryParse(Cmb_OPCode_Index1.Text, out typedTime)
-                    || !int.TryParse(Cmb_OpCode2.Text, out typedTime) || !int.TryParse(Cmb_OPCode_Index2.Text, out typedTime)) return;
+                if (!int.TryParse(Cmb_OpCode1.Text, out _) || !int.TryParse(Cmb_OPCode_Index1.Text, out _)
+                    || !int.TryParse(Cmb_OpCode2.Text, out _) || !int.TryParse(Cmb_OPCode_Index2.Text, out _)) return;
 
                 // Hours are capped at 23 and minutes at 59 before packing.
                 Cmb_OpCode1.SelectedIndex = Convert.ToInt32(Cmb_OpCode1.Text) <= opindex1.Max() ? Convert.ToInt32(Cmb_OpCode1.Text) : opindex1.Max();

@@ -326,11 +326,9 @@ namespace Smart_Utility
                 byte[] Receive = port.SendTxWithRx(Class_Modbus.ModRTU_CRC_Add(Class_ObvirexModbus.Make_55H_Code(addr, 0, 1)));
                 if ((Receive == null) || (Receive.Length != 39 + 1))
                     return false;
+                for (int jj = 0; jj < 32; jj++)
                 {
-                    for (int jj = 0; jj < 32; jj++)
-                    {
-                        ModObvirex.IOProg[ii * 32 + jj] = Receive[6 + jj];
-                    }
+                    ModObvirex.IOProg[ii * 32 + jj] = Receive[6 + jj];
                 }
             }
 
