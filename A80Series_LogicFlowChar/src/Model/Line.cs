@@ -88,12 +88,13 @@ namespace A80Series_LogicFlowChar.Model
         public bool HitTest(Point Pt)
         {
             bool isHit = false;
+            // Half the pen width: the margin around each segment's bounding box and the hit band.
+            float tol = Linewidth / 2;
 
             for (int i = 0; i < Pts.Count() - 1; i++)
             {
                 // Skips segments whose bounding box, widened by half the pen width, does not
                 // contain the click.
-                float tol = Linewidth / 2;
                 if (Pt.X < Pts[i].X - tol && Pt.X < Pts[i + 1].X - tol ||
                     Pt.X > Pts[i].X + tol && Pt.X > Pts[i + 1].X + tol ||
                     Pt.Y < Pts[i].Y - tol && Pt.Y < Pts[i + 1].Y - tol ||
@@ -115,7 +116,7 @@ namespace A80Series_LogicFlowChar.Model
                 float Distance = (float)(Math.Abs(C) / Math.Sqrt(D));
 
                 // The hit band equals the pen width, e.g. width 4 accepts distances under 2.
-                if (Distance < Linewidth / 2)
+                if (Distance < tol)
                 {
                     return true;
                 }
