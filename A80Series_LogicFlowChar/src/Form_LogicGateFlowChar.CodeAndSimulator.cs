@@ -314,11 +314,7 @@ namespace A80Series_LogicFlowChar
                     // codes intact. Compare blocks (0x8184) are skipped, and every matching
                     // operand of each block is replaced.
                     this.FBlock.ToList().Where(t=>t.FunCode != 0x8184).Where(s => s.OpCode[0] == old_Code || s.OpCode[1] == old_Code || s.OpCode[2] == old_Code)
-                        .ToList().ForEach(k =>
-                        {
-                            for (int i = 0; i < k.OpCode.Count; i++)
-                                if (k.OpCode[i] == old_Code) k.OpCode[i] = new_Code;
-                        });
+                        .ToList().ForEach(k => ReplaceOperand(k, old_Code, new_Code));
                 }
 
                 this.Picturebox_Block.Invalidate();

@@ -202,6 +202,12 @@ namespace A80Series_LogicFlowChar
             }
 
         }
+        // Every operand of the block that holds oldCode gets newCode.
+        private static void ReplaceOperand(IBlockShape block, int oldCode, int newCode)
+        {
+            for (int i = 0; i < block.OpCode.Count; i++)
+                if (block.OpCode[i] == oldCode) block.OpCode[i] = newCode;
+        }
         //刪除區塊
         private void DelSelectBlock()
         {
@@ -225,11 +231,7 @@ namespace A80Series_LogicFlowChar
                     });
                 }
                 else
-                    FBlock.Where(s => s.OpCode[0] == selectblock.OutputCode || s.OpCode[1] == selectblock.OutputCode  || s.OpCode[2] == selectblock.OutputCode).ToList().ForEach(k =>
-                    {
-                        for (int i = 0; i < k.OpCode.Count; i++)
-                            if (k.OpCode[i] == selectblock.OutputCode) k.OpCode[i] = 0;
-                    });
+                    FBlock.Where(s => s.OpCode[0] == selectblock.OutputCode || s.OpCode[1] == selectblock.OutputCode  || s.OpCode[2] == selectblock.OutputCode).ToList().ForEach(k => ReplaceOperand(k, selectblock.OutputCode, 0));
 
                 //Delete Logic Code
                 FBlock.ForEach(s => s.OpCode.Where(k => (k & 0xff00) == 0xa200 && (k & 0xff) > selectblock.BlockIndex).ToList().ForEach(m => s.OpCode[s.OpCode.FindIndex(a => a == m)] -= 1));
