@@ -162,7 +162,7 @@ namespace Smart_Utility
                 Total += PinInOut.Get_BitPin(Bit_Array, Bit_Pin) ? 1 : 0;
             }
             // Odd count of high inputs gives 1, e.g. three high pins give 3 % 2 = 1.
-            Result_XOR = (int)(Total % 2);
+            Result_XOR = Total % 2;
             PinInOut.Set_BitPin(0xA2, PinInOut.Logic_Gate_Index++, Result_XOR);
         }
 

@@ -569,7 +569,7 @@ namespace Smart_Utility
                             {
                                 for (int k = 0; k < 8; k++)
                                 {
-                                    IOProg[i] = (byte)PList[j].PCode[k];
+                                    IOProg[i] = PList[j].PCode[k];
                                     i++;
                                 }
                             }

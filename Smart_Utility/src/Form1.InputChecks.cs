@@ -473,7 +473,7 @@ namespace Smart_Utility
                 ModObvirex.LoadMenory((Byte)id);   //Reload from LoadBin, because IOProg is default after LoadBin and Load excel
                 ModObvirex.Y_Model.Yip = "";
                 ModObvirex.Y_Model.sParity = _Parity;
-                ModObvirex.Y_Model.iStopBit = (Int32)_StopBit;
+                ModObvirex.Y_Model.iStopBit = _StopBit;
                 ModObvirex.Y_Model.iBaudrate = _Baudrate;
 
                 if (ModObvirex.Y_Model.A4x01[0xb3] == 0xffff)
@@ -501,7 +501,7 @@ namespace Smart_Utility
                 ModObvirex.Y_Model.SModel = "(*) " + str;
                 ModObvirex.Y_Model.Yip = "";
                 ModObvirex.Y_Model.sParity = _Parity;
-                ModObvirex.Y_Model.iStopBit = (Int32)_StopBit;
+                ModObvirex.Y_Model.iStopBit = _StopBit;
                 ModObvirex.Y_Model.iBaudrate = _Baudrate;
 
                 Class_File.SaveBin(Application.StartupPath + @"\" + str + ".bin");

@@ -660,7 +660,7 @@ namespace Smart_Utility
                 try
                 {
                     ModObvirex.Y_Model = ModObvirex.RenewStruct();
-                    ModObvirex.Y_Model = Smart_Utility.BinDatabase.ModuleDB.DB_QuerySingleForSingleModule((string)ModObvirex.Y_ModelType.Rows[ii][0].ToString());
+                    ModObvirex.Y_Model = Smart_Utility.BinDatabase.ModuleDB.DB_QuerySingleForSingleModule(ModObvirex.Y_ModelType.Rows[ii][0].ToString());
                     ModObvirex.Y_Model.Init = true;
                     ModObvirex.Y_Model.SModel = "(*) " + ModObvirex.Y_ModelType.Rows[ii][0]?.ToString();
                     treeNode0.Nodes.Add("Obvirex Library", ModObvirex.Y_Model.SModel, 7, 8);

@@ -2015,7 +2015,7 @@ namespace Smart_Utility
                                 if (int.TryParse(Type[3], out int p)) point = p;
                             }
                             //取得解析後數值
-                            ushort Value = (ushort)Y_Model.A4x01[Addr + b];
+                            ushort Value = Y_Model.A4x01[Addr + b];
                             ushort v1 = 0, v2 = 0;
                             //帶入數值
                             switch (point)
@@ -2133,7 +2133,7 @@ namespace Smart_Utility
                     {
                         if (DT.Columns[k].ColumnName != "Note")//注解對象不存入
                         {
-                            Y_Model.A4x01[Addr + k] = (ushort)Convert.ToUInt16(DT.Rows[y][k]); //commom 
+                            Y_Model.A4x01[Addr + k] = Convert.ToUInt16(DT.Rows[y][k]); //commom 
                         }
                     }
                     if (E_C == 5 && !Form1._OnlineSimulation)

@@ -45,9 +45,9 @@ namespace A80Series_LogicFlowChar.FunctionBlock.ElseFunction
                 // Codes in the 0xB100 page are looked up whole, while others drop the low byte and
                 // append it as a number, so 0xB205 shows the page text and then 5.
                 string[] strings = Common_Function.OpcodeAmModbusTxWord1[(OpCode[1] & ~byte.MaxValue) == 0xB100 ? OpCode[1] : (OpCode[1] & ~byte.MaxValue)].Split(' ');
-                string s= OpCode[1] == 0 ? string.Empty : strings[0] + (((OpCode[1] & ~byte.MaxValue) == 0xB100) ? ("") : (((int)OpCode[1] & 0xff).ToString()));
+                string s= OpCode[1] == 0 ? string.Empty : strings[0] + (((OpCode[1] & ~byte.MaxValue) == 0xB100) ? ("") : ((OpCode[1] & 0xff).ToString()));
                 // The length shown is read live from the selected word pin.
-                ushort length = (ushort)PinInOut.Get_WordPin((int)OpCode[2] >> 8, (int)OpCode[2] & 0xff);
+                ushort length = (ushort)PinInOut.Get_WordPin(OpCode[2] >> 8, OpCode[2] & 0xff);
                 point = new Point(X - 4, Y + Height + 2 + 15);
                 args.Graphics.DrawString("Tx:" + s + " (" + length.ToString() + " Words)", font, brush, point);
              }
@@ -57,16 +57,16 @@ namespace A80Series_LogicFlowChar.FunctionBlock.ElseFunction
         {
             // The trigger comes from the wired pin (OpCode[0]), the start word and length from
             // OpCode[1] and OpCode[2], as the dialog writes them.
-            bool trigger = PinInOut.Get_BitPin((int)OpCode[0] >> 8, (int)OpCode[0] & 0xff);
+            bool trigger = PinInOut.Get_BitPin(OpCode[0] >> 8, OpCode[0] & 0xff);
 
-            ushort length = (ushort)PinInOut.Get_WordPin((int)OpCode[2] >> 8, (int)OpCode[2] & 0xff);
+            ushort length = (ushort)PinInOut.Get_WordPin(OpCode[2] >> 8, OpCode[2] & 0xff);
             ushort[] values = new ushort[length];
             for (int i = 0; i < length; i++)
             {
                 // Stops at the end of the AM table; the words past it stay 0.
-                if (((int)OpCode[1] & 0xff) + i >= Elements.AM_Value.Length)
+                if ((OpCode[1] & 0xff) + i >= Elements.AM_Value.Length)
                     break; ;
-                values[i] = (ushort)PinInOut.Get_WordPin((int)OpCode[1] >> 8, ((int)OpCode[1] & 0xff) + i);
+                values[i] = (ushort)PinInOut.Get_WordPin(OpCode[1] >> 8, (OpCode[1] & 0xff) + i);
             }
 
             int triggerstate;

@@ -62,9 +62,9 @@ namespace A80Series_LogicFlowChar.FunctionBlock.ElseFunction
         /// </summary>
         public override void Method()
         {
-            bool trigger = PinInOut.Get_BitPin((int)OpCode[0] >> 8, (int)OpCode[0] & 0xff);
-            bool clear = PinInOut.Get_BitPin((int)OpCode[1] >> 8, (int)OpCode[1] & 0xff);
-            bool up_down = PinInOut.Get_BitPin((int)OpCode[2] >> 8, (int)OpCode[2] & 0xff);
+            bool trigger = PinInOut.Get_BitPin(OpCode[0] >> 8, OpCode[0] & 0xff);
+            bool clear = PinInOut.Get_BitPin(OpCode[1] >> 8, OpCode[1] & 0xff);
+            bool up_down = PinInOut.Get_BitPin(OpCode[2] >> 8, OpCode[2] & 0xff);
 
             // The count saturates at 0 and 65535 instead of wrapping.
             ushort up_max = 65535;

@@ -39,7 +39,7 @@ namespace A80Series_LogicFlowChar.FunctionBlock.IO
         {
             // OpCode[0] packs a pin group in its high byte and an index in its low byte; 0x0305
             // reads group 3, index 5.
-            ushort value = (ushort)PinInOut.Get_WordPin((int)OpCode[0] >> 8, (int)OpCode[0] & 0xff);
+            ushort value = (ushort)PinInOut.Get_WordPin(OpCode[0] >> 8, OpCode[0] & 0xff);
 
             Elements.AM_Value[FuncIndex] = value;
 

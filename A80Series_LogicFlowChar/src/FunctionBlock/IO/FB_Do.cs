@@ -44,7 +44,7 @@ namespace A80Series_LogicFlowChar.FunctionBlock.IO
             if (OpCode[0] == 0)
                 value = (Elements.Do[FuncIndex] != 0);
             else
-                value = PinInOut.Get_BitPin((int)OpCode[0] >> 8, (int)OpCode[0] & 0xff);
+                value = PinInOut.Get_BitPin(OpCode[0] >> 8, OpCode[0] & 0xff);
 
             // Stored as 1 or 0 so the next step without a trigger sees the same value.
             Elements.Do[FuncIndex] = value ? 1 : 0;

@@ -44,7 +44,7 @@ namespace A80Series_LogicFlowChar.FunctionBlock.IO
             if (OpCode[0] == 0)
                 value = (Simulator.Elements.M_Flag[FuncIndex] != 0);
             else
-                value = Simulator.PinInOut.Get_BitPin((int)OpCode[0] >> 8, (int)OpCode[0] & 0xff);
+                value = Simulator.PinInOut.Get_BitPin(OpCode[0] >> 8, OpCode[0] & 0xff);
 
             // The flag is kept as 1 or 0 so it holds its value into the next step.
             Simulator.Elements.M_Flag[FuncIndex] = value ? 1 : 0;
