@@ -158,11 +158,11 @@ namespace Smart_Utility
                     EndAddr = (ushort)(Y_Model.CList[i].LData[4] << 8);
                     EndAddr += Y_Model.CList[i].LData[5];
 
-                    // A dropped connection ends the loop quietly, and the partial str is returned
-                    // as if the upload succeeded.
+                    // A dropped connection ends the upload as a failed link, not with the partial
+                    // str that means success.
                     if (!client.CheckConnected())
                     {
-                        break;
+                        return Class_Language.Multi_Language("Link_Communication_Incorrect");
                     }
                     byte[] rawRequest = EthernetTools.AddModbusTcpHeader(Y_Model.CList[i].LData);
                     byte[] rawResponse = client.SendMsgWithRxDataPayLoad(rawRequest);
@@ -1004,7 +1004,7 @@ namespace Smart_Utility
             byte ModuleID = Form1.Get_Module_ID();
             byte[] Tx = Class_Modbus.ModRTU_CRC_Add(Class_ObvirexModbus.Make_50H_Code(ModuleID, (ushort)1));
             byte[] Rx = Form1.port.SendTxWithRx(Tx);
-            if (Rx == null) return false;
+            if (Rx == null || Rx.Length < Tx.Length) return false;
             for (int i = 0; i < Tx.Length; i++)
             {
                 if (Tx[i] != Rx[i]) return false;
@@ -2160,10 +2160,10 @@ namespace Smart_Utility
                     {
                         Int32 w32value = Convert.ToInt32(DT.Rows[y][k]);
                         // A negative value gives a negative remainder, which the ushort cast turns
-                        // into its two's-complement word; -1 gives 0xFFFF for the low word and 0
-                        // for the high word.
+                        // into its two's-complement word; the shift keeps the sign, so -1 gives
+                        // 0xFFFF for both words.
                         Y_Model.A4x01[Addr + k * 2] = (ushort)(w32value % 65536);
-                        Y_Model.A4x01[Addr + k * 2 + 1] = (ushort)(w32value / 65536);
+                        Y_Model.A4x01[Addr + k * 2 + 1] = (ushort)(w32value >> 16);
                     }
                     if (E_C == 5 && !Form1._OnlineSimulation)
                     {
@@ -2425,7 +2425,8 @@ namespace Smart_Utility
             {
                 // While boolCancel is set, every operand change is ignored.
                 if (boolCancel) return;
-                if (str == "X") return;
+                // "X" is the unused operand: both its bytes are cleared.
+                if (str == "X") { PCode[2 * num] = 0; PCode[2 * num + 1] = 0; return; }
                 string[] Code = str.Split(new char[] { ' ' });
                 // Operand text has the form "DI 3"; the number is stored before the type, so a bad
                 // type name still leaves the number written, with type byte 0.
@@ -2496,24 +2497,22 @@ namespace Smart_Utility
             public string FuncCode
             {
                 get { return GetFCode(); }
-                // These setters pass the current getter value, not the assigned value, so
-                // assigning "X" through them re-applies the existing operand.
-                set { SetFCode(FuncCode); }
+                set { SetFCode(value); }
             }
             public string OpCode1
             {
                 get { return GetPCode(1); }
-                set { SetPCode(OpCode1, 1); }
+                set { SetPCode(value, 1); }
             }
             public string OpCode2
             {
                 get { return GetPCode(2); }
-                set { SetPCode(OpCode2, 2); }
+                set { SetPCode(value, 2); }
             }
             public string OpCode3
             {
                 get { return GetPCode(3); }
-                set { SetPCode(OpCode3, 3); }
+                set { SetPCode(value, 3); }
             }
             public bool Output
             {
