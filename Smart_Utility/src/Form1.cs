@@ -765,7 +765,8 @@ namespace Smart_Utility
 
         /// <summary>
         /// Polls every entry of CList in a loop until AutoConnect is unchecked, a request fails or
-        /// the task is cancelled. It runs on a worker task (see Connect_Model).
+        /// the task is cancelled. It runs on a worker task (see Connect_Model), so what it shows and
+        /// what it moves into the model is handed to the window's thread.
         /// </summary>
         public void LinkMenory(object ID)
         {
@@ -786,7 +787,7 @@ namespace Smart_Utility
                         if (!AutoConnect.Checked)
                             return;
 
-                        tSSLabel3.Text = Class_Language.Multi_Language("Auto_Connection");
+                        Invoke((MethodInvoker)(() => tSSLabel3.Text = Class_Language.Multi_Language("Auto_Connection")));
 
                         if (ModObvirex.Y_Model.Yip == "18xx")
                         {
@@ -824,7 +825,7 @@ namespace Smart_Utility
                         // which entry failed.
                         if ((Receive == null) || ((Receive[1] & 0x80) != 0))
                         {
-                            tSSLabel3.Text = Class_Language.Multi_Language("LinkMenory1") + num.ToString() + Class_Language.Multi_Language("LinkMenory2");
+                            Invoke((MethodInvoker)(() => tSSLabel3.Text = Class_Language.Multi_Language("LinkMenory1") + num.ToString() + Class_Language.Multi_Language("LinkMenory2")));
                             return;
                         }
 
@@ -837,25 +838,31 @@ namespace Smart_Utility
 
                         // Function 1 (coils) fills A0x01; every other function fills the A4x01
                         // registers.
-                        if (ModObvirex.Y_Model.CList[num].LData[1] == 1)
-                            ModObvirex.Move_A0x01(Receive, PktData1);
-                        else
-                            ModObvirex.Move_A4x01(Receive, PktData1);
+                        Invoke((MethodInvoker)delegate
+                        {
+                            if (ModObvirex.Y_Model.CList[num].LData[1] == 1)
+                                ModObvirex.Move_A0x01(Receive, PktData1);
+                            else
+                                ModObvirex.Move_A4x01(Receive, PktData1);
+                        });
 
                     }
                     // After each full pass the "M" and "RTCSet" pages, if present, are refreshed.
-                    List<Control> li = new List<Control>();
-                    Class_Language.findControlsOfType(typeof(TabPage), this.Controls, ref li);
-                    for (int ck = 0; ck < li.Count; ck++)
+                    Invoke((MethodInvoker)delegate
                     {
-                        if (li[ck].Name == "M")
-                            Tab_Flash("M");
+                        List<Control> li = new List<Control>();
+                        Class_Language.findControlsOfType(typeof(TabPage), this.Controls, ref li);
+                        for (int ck = 0; ck < li.Count; ck++)
+                        {
+                            if (li[ck].Name == "M")
+                                Tab_Flash("M");
 
 
-                        if (li[ck].Name == "RTCSet")
-                            Tab_Flash("RTCSet");
+                            if (li[ck].Name == "RTCSet")
+                                Tab_Flash("RTCSet");
 
-                    }
+                        }
+                    });
                 }
             }
 
