@@ -214,8 +214,8 @@ namespace Smart_Utility
 					}
 				}
 
-				// Only grids listed here are written back. Any other grid returns before the
-				// status text and reconnect steps.
+				// Only grids listed here are written back. Any other grid (CFSAO, sent by its page's
+				// Update button) skips the status text but still gets its polling back.
 				switch (DB.Name)
 				{
 					case "GridCount":
@@ -240,6 +240,12 @@ namespace Smart_Utility
 						ModObvirex.UpdataTable_for_Hor(AIO_Set.Tables["AI32"], "AI32", e.RowIndex, E_C);
 						break;
 					default:
+						if (flgnet)
+						{
+							AutoConnect.Checked = true;
+							L_Node = S_Node;
+							Connect_Model();
+						}
 						return;
 				}
 				// The status bar text depends on whether flgUpdate is nonzero.
