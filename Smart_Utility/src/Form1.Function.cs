@@ -222,10 +222,12 @@ namespace Smart_Utility
                 for (int i = 0; i < 128; i++)
                 {
                     for (int k = 0; k < 8; k++)
+                    {
                         ModObvirex.IOProg [j] = ModObvirex.PList [i].PCode [k];
+                        j++;
+                    }
                 }
 
-                j++;
                 ModObvirex.PList2IOProg ();
                 ModObvirex.TC2IOProg (GridIOM);
                 if ((UseFiles_PathName == "") || (UseFiles_PathName == null))

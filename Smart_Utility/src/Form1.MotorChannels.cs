@@ -293,11 +293,11 @@ namespace Smart_Utility
 
         private void FlashMotorComBox(ref DataSet DT, string name)
         {
-            // The row count comes from the named table, but the values are always copied within
-            // GridMotorS1, so that grid must have at least as many rows as the table.
+            // The grid of the named table ("Grid" + name) shows its direction codes in its combo.
+            DataGridView grid = (DataGridView)Controls.Find("Grid" + name, true)[0];
             for (int i = 0; i < DT.Tables[name].Rows.Count; i++)
             {
-                GridMotorS1.Rows[i].Cells["Dir"].Value = GridMotorS1.Rows[i].Cells["Direction"].FormattedValue;
+                grid.Rows[i].Cells["Dir"].Value = grid.Rows[i].Cells["Direction"].FormattedValue;
             }
             return;
         }
