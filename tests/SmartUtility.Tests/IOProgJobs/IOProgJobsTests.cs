@@ -248,6 +248,12 @@ namespace SmartUtility.Tests.IOProgJobs
                 edit(true);
                 Assert.Equal(new byte[] { 0x80, 0x80, 0xA0, 255 }, ModObvirex.IOProg.Skip(2 * 8).Take(4));
                 Assert.EndsWith("NewFile*", f.Text);
+                ModObvirex.Obvirex_Prog step = ModObvirex.PList[2];         // a copy sharing the step's bytes
+                step.FuncCode = "AND";
+                step.OpCode2 = "DI 1";
+                Assert.Equal(new byte[] { 0x80, 0x81, 0xA0, 255, 0xA0, 1 }, ModObvirex.PList[2].PCode.Take(6));
+                step.FuncCode = "NOT";                                       // one operand: the others clear
+                Assert.Equal(new byte[] { 0x80, 0x80, 0xA0, 255, 0, 0, 0, 0 }, ModObvirex.PList[2].PCode);
             }
         }
 

@@ -58,6 +58,7 @@ namespace SmartUtility.Tests.Link
                     Assert.False(mod.Init);
                     TreeNode group = Field<TreeView>(f, "treeView1").Nodes.Cast<TreeNode>().Single(n => n.Text == "127.0.0.2");
                     Assert.Equal("(3) 1019", group.Nodes[0].Text);
+                    Assert.Equal(12, EthernetTools.GetIpRange("127.0.0.250", "127.0.1.5").Count);   // across a byte
                 }
                 finally { m.Kill(); File.Delete(Bin); }
             }
@@ -111,6 +112,7 @@ namespace SmartUtility.Tests.Link
             ModObvirex.Y_Model.A4x01[512] = 15021;
             EnglishTexts();
             Assert.NotEqual("", ModObvirex.LoadMenory(3));
+            Assert.NotEqual("", ModObvirex.LoadMenoryIP(3, new EthernetClient()));   // no link at all
         }
 
         [Fact]
@@ -194,6 +196,9 @@ namespace SmartUtility.Tests.Link
                 {
                     k.Page("AO16");
                     k.Edit("GridAO16", 0, 0, "5000");                     // refused by its range
+                    Assert.True(k.C<ToolStripMenuItem>("AutoConnect").Checked);
+                    k.Page("CFSAO");
+                    k.Edit("GridCFSAO", 0, 0, "100");                     // sent by its page's Update
                     Assert.True(k.C<ToolStripMenuItem>("AutoConnect").Checked);
                     k.Write(311, 9);
                     var watch = Stopwatch.StartNew();

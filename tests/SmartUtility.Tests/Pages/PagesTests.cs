@@ -284,6 +284,16 @@ namespace SmartUtility.Tests.Pages
             ModObvirex.Y_Model.A4x01[0] = unchecked((ushort)-5);
             ModObvirex.FlashTable_for_Hor(ref shown, "AIx");
             Assert.Equal("-0.5 mA", shown.Tables[0].Rows[0][0]);
+
+            var w32 = new DataTable("AI32x");                             // a signed 32-bit write
+            w32.Columns.Add("Hor");
+            w32.Rows.Add("W32x0001");
+            ModObvirex.Y_Model.YDataSet.Tables.Add(w32);
+            var typed = new DataTable();
+            typed.Columns.Add("AI0");
+            typed.Rows.Add("-65537");
+            ModObvirex.UpdataTable_for_Hor(typed, "AI32x", 0, 0);
+            Assert.Equal(new ushort[] { 0xFFFF, 0xFFFE }, ModObvirex.Y_Model.A4x01.Take(2));
         }
 
         [Fact]
